@@ -1,0 +1,24 @@
+namespace galveRio.PublicApi.Contracts.Deliveries.Response.Order
+{
+	using System;
+	using System.Runtime.Serialization;
+	
+	[DataContract]
+	public sealed class ProductSize
+	{
+		/// <summary>
+		/// The name is the only argument checked for null; a null name throws
+		/// ArgumentNullException.
+		/// </summary>
+		public ProductSize(System.Guid id, System.String name)
+		{
+			this.Id = id;
+			this.Name = name ?? throw new System.ArgumentNullException(nameof(name));
+		}
+		
+		[DataMember(IsRequired = true)]
+		public System.Guid Id { get; }
+		[DataMember(IsRequired = true)]
+		public System.String Name { get; }
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace galveRio.EmployeesService.Contracts.FrontPlugin
+{
+    /// <summary>
+    /// Adds nothing to the base; the type itself marks the provider as Yandex.
+    /// </summary>
+    [DataContract]
+    public class YandexEcsSystem : BaseEcsSystem
+    {
+        public YandexEcsSystem(Guid id, CourierCallMode courierCallMode, EcsMode ecsMode, bool isActive) : base(id, courierCallMode, ecsMode, isActive)
+        {
+        }
+    }
+}

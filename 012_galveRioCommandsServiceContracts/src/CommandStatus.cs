@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using galveRio.Common.Contracts;
+
+namespace galveRio.CommandsService.Contracts.Front
+{
+	/// <summary>
+	/// Статус выполненной команды
+	/// </summary>
+	[DataContract]
+	[KnownDerivedType(typeof(SuccessCommandStatus), "Success", "state")]
+	[KnownDerivedType(typeof(ErrorCommandStatus), "Error", "state")]
+	public abstract class CommandStatus
+	{
+	}
+}

@@ -1,0 +1,18 @@
+namespace galveRio.Common.Contracts
+{
+  using System;
+
+  /// <summary>
+  /// May appear several times on one target; Type is optional and only set through the named
+  /// argument.
+  /// </summary>
+  [AttributeUsage(AttributeTargets.Class | AttributeTargets.Method | AttributeTargets.Property, AllowMultiple = true)]
+  public class AllowedFromVersionAttribute : Attribute
+  {
+    public AllowedFromVersionAttribute(int major, int minor, int build)
+      => Version = new Version(major, minor, build);
+
+    public Version Version { get; set; }
+    public Type    Type    { get; set; }
+  }
+}

@@ -1,0 +1,21 @@
+namespace galveRio.Common.Contracts
+{
+  using System;
+  using System.Net;
+
+  /// <summary>
+  /// Never retryable, since false is always passed to the base; Status defaults to 500.
+  /// </summary>
+  public class ApiException : TransportException
+  {
+    public ApiException(string message, Guid correlationId, HttpStatusCode status = HttpStatusCode.InternalServerError, string errorCode = null)
+      : base(message, false, errorCode)
+    {
+      this.CorrelationId = correlationId;
+      this.Status        = status;
+    }
+
+    public HttpStatusCode Status        { get; }
+    public Guid           CorrelationId { get; }
+  }
+}

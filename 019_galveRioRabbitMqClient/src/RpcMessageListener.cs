@@ -1,0 +1,67 @@
+using System;
+using galveRio.Logging;
+using galveRio.Logging.Metrics;
+using galveRio.Utils;
+using RabbitMQ.Client;
+using RabbitMQ.Client.Events;
+
+namespace galveRio.RabbitMqClient
+{
+    /// <summary>
+    /// Слушает на переданном канале
+    /// </summary>
+    public sealed class RpcMessageListener : MessageListener
+    {
+        public RpcMessageListener(
+            IRmqConnectionManager connectionManager,
+            IModel channel,
+            ILog logger,
+            string responseQueue,
+            IMetrics metrics,
+            IMessageProcessor messageProcessor,
+            int maxMessageSizeBytes,
+            int maxLoggingMessageBodyLength = 5000)
+            : base(logger, connectionManager, responseQueue, messageProcessor, null, metrics, maxMessageSizeBytes, 0, maxLoggingMessageBodyLength)
+        {
+            // Uses a channel the caller supplies and owns instead of opening one from the
+            // connection.
+            ReceiveChannel = channel ?? throw new ArgumentNullException(nameof(channel));
+
+            // RPC replies are accepted without correlation id, route or app id checks.
+            PropertiesIsRequired = false;
+        }
+
+        /// <summary>
+        /// Makes a single attempt with no retry; on failure it only logs, and the listener stays
+        /// idle.
+        /// </summary>
+        public override void StartListening()
+        {
+            try
+            {
+                var consumer = new AsyncEventingBasicConsumer(ReceiveChannel);
+
+                consumer.Received += ReceiveMessage;
+                ConsumerTag = ReceiveChannel.BasicConsume(ResponseQueue, false, consumer);
+
+                Logger.Info($"Success consume: [queue: {ResponseQueue}]");
+            }
+            catch (Exception exception)
+            {
+                Logger.Error($"Problem consume: [queue: {ResponseQueue}]", exception);
+            }
+        }
+
+        /// <summary>
+        /// Leaves the supplied channel undisposed because the caller owns it.
+        /// </summary>
+        public override void Dispose()
+        {
+            StopListening();
+
+            MessageProcessor.Dispose();
+
+            Logger.Info($"Listener is disposed: [queue: {ResponseQueue}]");
+        }
+    }
+}

@@ -1,0 +1,3 @@
+#pragma warning disable
+
+#pragma warning restore
