@@ -9,8 +9,8 @@ namespace galveRio.Common.Contracts
   [AttributeUsage(AttributeTargets.Class | AttributeTargets.Method | AttributeTargets.Property, AllowMultiple = true)]
   public class AllowedFromVersionAttribute : Attribute
   {
-    public AllowedFromVersionAttribute(int major, int minor, int build)
-      => Version = new Version(major, minor, build);
+    public AllowedFromVersionAttribute(int major, int minor, int patch)
+      => Version = new Version(major, minor, patch);
 
     public Version Version { get; set; }
     public Type    Type    { get; set; }

@@ -2,6 +2,7 @@ namespace galveRio.Common.Contracts
 {
   using System;
   using System.Net;
+  using System.Runtime.Serialization;
 
   /// <summary>
   /// Never retryable, since false is always passed to the base; Status defaults to 500.
@@ -15,7 +16,7 @@ namespace galveRio.Common.Contracts
       this.Status        = status;
     }
 
-    public HttpStatusCode Status        { get; }
-    public Guid           CorrelationId { get; }
+    [DataMember] public HttpStatusCode Status        { get; }
+    [DataMember] public Guid           CorrelationId { get; }
   }
 }

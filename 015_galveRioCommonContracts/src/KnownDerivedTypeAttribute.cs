@@ -12,14 +12,15 @@ namespace galveRio.Common.Contracts
     public class KnownDerivedTypeAttribute : Attribute
     {
         /// <summary>
-        /// All three arguments are required, and a null throws ArgumentNullException. Repeat the
+        /// The first three arguments are required, and a null throws ArgumentNullException. Repeat the
         /// attribute on one base class, once per derived type.
         /// </summary>
-        public KnownDerivedTypeAttribute([NotNull] Type type, [NotNull] string typeName, [NotNull] string typeNameProperty = DefaultTypeNameProperty)
+        public KnownDerivedTypeAttribute([NotNull] Type type, [NotNull] string typeName, [NotNull] string typeNameProperty = DefaultTypeNameProperty, bool isDefault = false)
         {
             Type = type ?? throw new ArgumentNullException(nameof(type));
             TypeName = typeName ?? throw new ArgumentNullException(nameof(typeName));
             TypeNameProperty = typeNameProperty ?? throw new ArgumentNullException(nameof(typeNameProperty));
+            IsDefault = isDefault;
         }
 
         [NotNull]
@@ -30,6 +31,11 @@ namespace galveRio.Common.Contracts
 
         [NotNull]
         public string TypeNameProperty { get; }
+
+        /// <summary>
+        /// The type read when the tag is missing or matches no other derived type.
+        /// </summary>
+        public bool IsDefault { get; }
 
         /// <summary>
         /// Used when no property name is given, so the discriminator field is then "$type".

@@ -15,6 +15,13 @@ namespace galveRio.Common.Contracts
             AllowRetry = allowRetry;
         }
 
+        public TransportException([CanBeNull] string message, bool userFriendly, [CanBeNull] string errorCode)
+            : base(message)
+        {
+            UserFriendly = userFriendly;
+            ErrorCode = errorCode;
+        }
+
         /// <summary>
         /// Overridden only to carry DataMember, so the message and stack trace serialize with the
         /// contract.
@@ -32,5 +39,12 @@ namespace galveRio.Common.Contracts
         /// </summary>
         [DataMember]
         public bool AllowRetry { get; }
+
+        [DataMember]
+        public bool UserFriendly { get; }
+
+        [CanBeNull]
+        [DataMember]
+        public string ErrorCode { get; }
     }
 }

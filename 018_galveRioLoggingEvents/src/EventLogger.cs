@@ -25,7 +25,7 @@ namespace galveRio.Logging.Events
     public class EventLogger : IDisposable
     {
         // context vars
-        [NotNull] protected IStructedLog Log { get; }
+        [NotNull] protected IStructuredLog Log { get; }
         protected Guid InstanceId { get; }
         [NotNull] protected string Area { get; }
         [NotNull] protected string ServiceName { get; }
@@ -39,6 +39,7 @@ namespace galveRio.Logging.Events
         private readonly DateTime startAt;
         private readonly Guid correlationId;
         private readonly IDictionary<string, string> headers;
+        private readonly Action<long> onDuration;
 
         private volatile Exception exception;
         private volatile string eventName = EventNameDefaultValue;
@@ -52,13 +53,14 @@ namespace galveRio.Logging.Events
         protected const string EventNameDefaultValue = "undefinedEvent";
 
         public EventLogger(
-            [NotNull] IStructedLog structedLog,
+            [NotNull] IStructuredLog structedLog,
             [NotNull] string serviceName,
             Guid instanceId,
             [NotNull] string area,
             [NotNull] string requestHost,
             Guid correlationId,
-            [CanBeNull] IDictionary<string, string> headers = null)
+            [CanBeNull] IDictionary<string, string> headers = null,
+            [CanBeNull] Action<long> onDuration = null)
         {
             if (structedLog == null) throw new ArgumentNullException(nameof(structedLog));
             // An empty service name or area is rejected with ArgumentNullException, the same as
@@ -75,6 +77,7 @@ namespace galveRio.Logging.Events
             // A null headers argument becomes an empty dictionary, so GetHeaders never returns
             // null.
             this.headers = headers ?? new Dictionary<string, string>();
+            this.onDuration = onDuration;
 
             startAt = DateTime.Now;
 
@@ -87,7 +90,7 @@ namespace galveRio.Logging.Events
         }
 
         public EventLogger(
-            [NotNull] IStructedLog structedLog,
+            [NotNull] IStructuredLog structedLog,
             [NotNull] string serviceName,
             Guid instanceId,
             [NotNull] string area,
@@ -160,13 +163,14 @@ namespace galveRio.Logging.Events
             // logging and property disposal.
             stopwatch.Stop();
             var executionInMilliseconds = stopwatch.ElapsedMilliseconds;
+            onDuration?.Invoke(executionInMilliseconds);
 
             // An error entry is written only if SetException was called. A thrown exception that
             // was never passed in is logged as success.
             if (exception != null)
-                Log.ErrorStructed(MessageTemplate, exception, GetPropertyValuesForError(executionInMilliseconds));
+                Log.ErrorStructured(MessageTemplate, exception, GetPropertyValuesForError(executionInMilliseconds));
             else
-                Log.InfoStructed(MessageTemplate, GetPropertyValuesForSuccess(executionInMilliseconds));
+                Log.InfoStructured(MessageTemplate, GetPropertyValuesForSuccess(executionInMilliseconds));
 
             // Properties are released only after the entry is written. Disposing them first would
             // drop correlationId and the other context values from the final entry.
@@ -181,7 +185,7 @@ namespace galveRio.Logging.Events
             {
                 // Disposal failures are logged, not rethrown, so Dispose never throws from
                 // property cleanup.
-                Log.FatalStructed("{message} {correlationId}", e, "EventLogger: unexpectable error on properties disposing.", correlationId);
+                Log.FatalStructured("{message} {correlationId}", e, "EventLogger: unexpectable error on properties disposing.", correlationId);
             }
         }
 

@@ -28,5 +28,14 @@ namespace galveRio.Logging.Events
             [NotNull] string requestHost,
             Guid correlationId,
             [CanBeNull] IDictionary<string, string> headers = null);
+
+        /// <summary>
+        /// Like the one above; <paramref name="onDuration"/> gets the duration in milliseconds on disposal.
+        /// </summary>
+        [NotNull]
+        EventLogger Create(
+            [NotNull] string requestHost,
+            Guid correlationId,
+            [CanBeNull] Action<long> onDuration);
     }
 }

@@ -7,7 +7,7 @@ namespace galveRio.Utils
 {
     public static class StringUtils
     {
-        public static string Truncate(ref string input, int length)
+        public static string Truncate(this string input, int length)
         {
             // Null, empty or whitespace-only input gives an empty string.
             if (string.IsNullOrWhiteSpace(input)) return string.Empty;

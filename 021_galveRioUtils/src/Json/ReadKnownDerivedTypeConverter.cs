@@ -27,15 +27,21 @@ namespace galveRio.Utils.Json
                 throw new NullReferenceException(nameof(knownDerivedTypesInfo));
             }
 
+            // A JSON null reads as a null member.
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
             var jObject = JObject.Load(reader);
-            // A missing tag property makes the indexer return null, so this throws before the
-            // supported-names check is reached.
-            var typeName = jObject[knownDerivedTypesInfo.Value.TypeNameProperty].Value<string>();
+            var typeName = jObject[knownDerivedTypesInfo.Value.TypeNameProperty]?.Value<string>();
             // The tag is removed so it does not reach the subtype as an unknown member.
             jObject.Remove(knownDerivedTypesInfo.Value.TypeNameProperty);
             // ReSharper disable once PossibleNullReferenceException
+            // A missing or unknown tag reads as the type marked IsDefault, when there is one.
             var attribute = knownDerivedTypesInfo.Value.Attributes
-                .FirstOrDefault(x => x.TypeName == typeName);
+                .FirstOrDefault(x => x.TypeName == typeName)
+                ?? knownDerivedTypesInfo.Value.Attributes.FirstOrDefault(x => x.IsDefault);
 
             if (attribute == null)
             {

@@ -8,21 +8,22 @@ namespace galveRio.Utils.Json
 {
     internal class WriteKnownDerivedTypeConverter : JsonConverter
     {
-        [NotNull]
-        private static readonly JsonSerializer InternalJsonSerializer;
-
-        static WriteKnownDerivedTypeConverter()
-        {
-            var settings = new JsonSerializerSettings();
-            // Defaults only, without the derived-type converters; using the outer serializer here
-            // would call this converter again on the same object and never end.
-            settings.SetupDefaults();
-            InternalJsonSerializer = JsonSerializer.Create(settings);
-        }
+        // Set while this converter writes an object's own members through the outer serializer:
+        // that object is then written plainly once, and its nested tagged members keep their tags.
+        [ThreadStatic]
+        private static bool skipNext;
 
         public override bool CanRead => false;
 
-        public override bool CanWrite => true;
+        public override bool CanWrite
+        {
+            get
+            {
+                if (!skipNext) return true;
+                skipNext = false;
+                return false;
+            }
+        }
 
         public override bool CanConvert(Type objectType)
         {
@@ -49,7 +50,8 @@ namespace galveRio.Utils.Json
 
             var typeName = attribute.TypeName;
 
-            var jObject = JObject.FromObject(value, InternalJsonSerializer);
+            skipNext = true;
+            var jObject = JObject.FromObject(value, serializer);
             // The tag is put first so a reader can find the type before the other members.
             jObject.AddFirst(new JProperty(knownDerivedTypesInfo.Value.TypeNameProperty, typeName));
             jObject.WriteTo(writer);
