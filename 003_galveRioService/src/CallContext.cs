@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using galveRio.Common.Contracts;
 using galveRio.Logging.Events;
 using JetBrains.Annotations;
@@ -8,6 +9,8 @@ namespace galveRio.Service
 {
     public class CallContext : ICallContext
     {
+        private readonly Lazy<CancellationToken> cancellationToken;
+
         /// <summary>
         /// The timeout must be strictly positive; zero or negative throws. EntryTimestamp is taken
         /// in UTC at construction.
@@ -23,6 +26,20 @@ namespace galveRio.Service
             EntryTimestamp = DateTime.UtcNow;
             Headers = headers;
             CallTimeout = callTimeout;
+            // The token is built on first read, so time already spent since entry is subtracted: with a
+            // 5 s timeout read 2 s after entry, it fires after 3 s.
+            cancellationToken = new Lazy<CancellationToken>(() =>
+            {
+                var timeout = CallTimeout - (DateTime.UtcNow - EntryTimestamp);
+                var cts = new CancellationTokenSource();
+                // A budget already used up yields a token that is cancelled at once rather than one
+                // that never fires.
+                if (timeout.Ticks <= 0)
+                    cts.Cancel();
+                else
+                    cts.CancelAfter(timeout);
+                return cts.Token;
+            });
         }
 
         public Guid CorrelationId { get; }
@@ -36,6 +53,8 @@ namespace galveRio.Service
         /// timeout.
         /// </summary>
         public TimeSpan CallTimeout { get; protected set; }
+
+        public CancellationToken CancellationToken => cancellationToken.Value;
 
         public EventLogger EventLogger { get; protected set; }
 

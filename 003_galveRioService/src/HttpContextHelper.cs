@@ -135,6 +135,14 @@ namespace galveRio.Service
             return new Call<T>(httpContext.GetCallContext(), request);
         }
 
+        /// <summary>
+        /// The values of the TrnCorrelationId header, or none.
+        /// </summary>
+        public static StringValues GetCorrelationId(this IHeaderDictionary headers)
+        {
+            return headers.TryGetValue(TransportConstants.Headers.CorrelationId, out var value) ? value : StringValues.Empty;
+        }
+
         [CanBeNull]
         public static string GetFirstHeaderValue(this HttpContext context, string headerName)
         {

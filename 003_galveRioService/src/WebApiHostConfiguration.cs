@@ -39,7 +39,10 @@ namespace galveRio.Service
 
             services.AddSingleton<PublicApiFilter>();
             services.AddSingleton<InternalApiFilter>();
-            services.AddMvcCore().AddControllersAsServices().AddJsonFormatters(x => x.Initialize());
+            services.AddMvcCore(x => x.EnableEndpointRouting = false)
+                    .AddApplicationPart(typeof(WebApiHostConfiguration).Assembly)
+                    .AddControllersAsServices()
+                    .AddNewtonsoftJson(x => x.SerializerSettings.Initialize());
         }
 
         public virtual void Configure(IApplicationBuilder app, IApplicationLifetime appLifetime)
@@ -89,7 +92,7 @@ namespace galveRio.Service
                                                       .Get<string[]>() ?? Array.Empty<string>();
             // Order matters: the logging middleware reads the call context, so the context
             // middleware must run first; both come before MVC.
-            app.UseMiddleware<CallContextMiddleware>(logIgnoredPathPrefixes);
+            app.UseMiddleware<CallContextMiddleware>((object)logIgnoredPathPrefixes);
             app.UseMiddleware<RequestResponseLoggingMiddleware>(logBodyMaxLength, logIgnoredPathPrefixes);
             app.UseMvc(ConfigureRoutes);
         }
