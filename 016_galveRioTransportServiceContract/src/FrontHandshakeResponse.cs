@@ -58,6 +58,9 @@ namespace galveRio.TransportService.Contracts
 			WsKeepAlive = wsKeepAlive;
 		}
 
+		/// <summary>
+		/// Prefix string, not a full queue name, unlike QueueIn and QueueOut.
+		/// </summary>
 		[DataMember(IsRequired = true)]
 		public string QueueReplyPrefix { get; }
 

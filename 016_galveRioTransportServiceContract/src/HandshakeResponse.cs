@@ -13,7 +13,8 @@ namespace galveRio.TransportService.Contracts
 	public class HandshakeResponse
 	{
 		public HandshakeResponse([NotNull] string appId, [NotNull] string password, [NotNull] string[] rmqNodes,
-								 [NotNull] string queueIn, [NotNull] string queueOut, [NotNull] string queueReplyPrefix)
+								 [NotNull] string queueIn, [NotNull] string queueOut, TimeSpan handshakeInterval, TimeSpan reportAliveInterval,
+								 ExchangeStrategy exchangeStrategy)
 		{
 			this.AppId = appId ?? throw new ArgumentNullException(nameof(appId));
 			this.Password = password ?? throw new ArgumentNullException(nameof(password));
@@ -22,7 +23,9 @@ namespace galveRio.TransportService.Contracts
 			this.RmqNodes = rmqNodes ?? throw new ArgumentNullException(nameof(rmqNodes));
 			this.QueueIn = queueIn ?? throw new ArgumentNullException(nameof(queueIn));
 			this.QueueOut = queueOut ?? throw new ArgumentNullException(nameof(queueOut));
-			this.QueueReplyPrefix = queueReplyPrefix ?? throw new ArgumentNullException(nameof(queueReplyPrefix));
+			this.HandshakeInterval = handshakeInterval;
+			this.ReportAliveInterval = reportAliveInterval;
+			this.ExchangeStrategy = exchangeStrategy;
 		}
 
 		[DataMember(IsRequired = true)]
@@ -45,11 +48,13 @@ namespace galveRio.TransportService.Contracts
 		[NotNull]
 		public string QueueOut { get; }
 
-		/// <summary>
-		/// Prefix string, not a full queue name, unlike QueueIn and QueueOut.
-		/// </summary>
 		[DataMember(IsRequired = true)]
-		[NotNull]
-		public string QueueReplyPrefix { get; }
+		public TimeSpan HandshakeInterval { get; }
+
+		[DataMember(IsRequired = true)]
+		public TimeSpan ReportAliveInterval { get; }
+
+		[DataMember(IsRequired = true)]
+		public ExchangeStrategy ExchangeStrategy { get; }
 	}
 }
