@@ -1,0 +1,23 @@
+// Stand-in for the front program's plug-in API (not the real thing): an order of the in-memory front; its sum is the sum of its product items.
+using System.Collections.Generic;
+using System.Linq;
+using Brarovo.Front.Api.Data.Orders;
+
+namespace Brarovo.Front.Api.InMemory
+{
+    public partial class Order : IOrder
+    {
+        private readonly List<IOrderRootItem> items = new List<IOrderRootItem>();
+
+        public Order(params IOrderRootItem[] items)
+        {
+            this.items.AddRange(items);
+        }
+
+        public IReadOnlyList<IOrderRootItem> Items => items;
+
+        public decimal ResultSum => items.OfType<IOrderProductItem>().Sum(item => item.ResultSum);
+
+        internal void AddItems(IEnumerable<IOrderRootItem> newItems) => items.AddRange(newItems);
+    }
+}
