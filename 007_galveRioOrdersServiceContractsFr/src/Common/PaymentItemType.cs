@@ -9,6 +9,10 @@ namespace galveRio.OrdersService.Contracts.Front.Common
         
         public const string Card = nameof(Card);
         
+        public const string BraratroCard = nameof(BraratroCard);
+
+        public const string External = nameof(External);
+
         public static class Property
         {
             public const string Name = "paymentTypeKind";

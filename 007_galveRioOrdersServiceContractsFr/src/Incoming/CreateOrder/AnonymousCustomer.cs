@@ -1,4 +1,3 @@
-using galveRio.OrdersService.Contracts.Common;
 using System;
 using System.Runtime.Serialization;
 

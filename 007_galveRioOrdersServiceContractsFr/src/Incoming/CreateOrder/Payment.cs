@@ -1,17 +1,20 @@
 using System;
 using System.Runtime.Serialization;
 using galveRio.Common.Contracts;
+using galveRio.OrdersService.Contracts.Front.Common;
 using PaymentKind = galveRio.OrdersService.Contracts.Front.Common.PaymentItemType;
 
 namespace galveRio.OrdersService.Contracts.Front.Incoming.CreateOrder
 {
     /// <summary>
-    /// The "paymentTypeKind" key picks CashPayment or CardPayment. This string set differs from the
-    /// PaymentTypeKind enum.
+    /// The "paymentTypeKind" key picks CashPayment, CardPayment, BraratroCardPayment or ExternalPayment.
+    /// This string set differs from the PaymentTypeKind enum.
     /// </summary>
     [DataContract]
     [KnownDerivedType(typeof(CashPayment), PaymentKind.Cash, PaymentKind.Property.Name)]
     [KnownDerivedType(typeof(CardPayment), PaymentKind.Card, PaymentKind.Property.Name)]
+    [KnownDerivedType(typeof(BraratroCardPayment), PaymentKind.BraratroCard, PaymentKind.Property.Name)]
+    [KnownDerivedType(typeof(ExternalPayment), PaymentKind.External, PaymentKind.Property.Name)]
     public abstract class Payment
     {
         protected Payment(decimal sum, Guid paymentTypeId, bool isProcessedExternally)
@@ -19,6 +22,14 @@ namespace galveRio.OrdersService.Contracts.Front.Incoming.CreateOrder
             Sum = sum;
             PaymentTypeId = paymentTypeId;
             IsProcessedExternally = isProcessedExternally;
+        }
+
+        protected Payment(decimal sum, Guid paymentTypeId, bool isProcessedExternally, PaymentAdditionalData paymentAdditionalData, bool isFiscalizedExternally, bool isPrepay)
+            : this(sum, paymentTypeId, isProcessedExternally)
+        {
+            PaymentAdditionalData = paymentAdditionalData;
+            IsFiscalizedExternally = isFiscalizedExternally;
+            IsPrepay = isPrepay;
         }
 
         [DataMember(IsRequired = true)]
@@ -32,5 +43,17 @@ namespace galveRio.OrdersService.Contracts.Front.Incoming.CreateOrder
         /// </summary>
         [DataMember(IsRequired = false)]
         public bool IsProcessedExternally { get; }
+
+        /// <summary>
+        /// Null for cash and card payments.
+        /// </summary>
+        [DataMember(IsRequired = false)]
+        public PaymentAdditionalData PaymentAdditionalData { get; }
+
+        [DataMember(IsRequired = false)]
+        public bool IsFiscalizedExternally { get; }
+
+        [DataMember(IsRequired = false)]
+        public bool IsPrepay { get; }
     }
 }

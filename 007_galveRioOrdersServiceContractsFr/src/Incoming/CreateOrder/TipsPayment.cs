@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using galveRio.Common.Contracts;
-using galveRio.OrdersService.Contracts.Common;
 using galveRio.OrdersService.Contracts.Front.Common;
 
 namespace galveRio.OrdersService.Contracts.Front.Incoming.CreateOrder

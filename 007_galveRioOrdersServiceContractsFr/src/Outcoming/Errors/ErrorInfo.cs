@@ -16,7 +16,8 @@ namespace galveRio.OrdersService.Contracts.Front.Outcoming.Errors
 		/// <param name="message">Сообщение об ошибке</param>
 		/// <param name="description">Описание ошибки</param>
 		/// <param name="additionalData">Дополнительная информация</param>
-		public ErrorInfo(ErrorCode code, [CanBeNull] string message, [CanBeNull] string description, [CanBeNull] object additionalData = null)
+		/// <param name="errorReason">Причина ошибки</param>
+		public ErrorInfo(ErrorCode code, [CanBeNull] string message, [CanBeNull] string description, [CanBeNull] object additionalData = null, [CanBeNull] string errorReason = null)
 		{
 			// Code is the only required member; any of the text fields may be null.
 			Code = code;
@@ -25,6 +26,7 @@ namespace galveRio.OrdersService.Contracts.Front.Outcoming.Errors
 			// AdditionalData is typed as object, so the serializer must know its runtime type when
 			// the error is serialized.
 			AdditionalData = additionalData;
+			ErrorReason = errorReason;
 		}
 
 		/// <summary>
@@ -50,5 +52,11 @@ namespace galveRio.OrdersService.Contracts.Front.Outcoming.Errors
 		/// </summary>
 		[DataMember(IsRequired = false), CanBeNull]
 		public object AdditionalData { get; }
+
+		/// <summary>
+		/// Причина ошибки
+		/// </summary>
+		[DataMember(IsRequired = false), CanBeNull]
+		public string ErrorReason { get; }
 	}
 }

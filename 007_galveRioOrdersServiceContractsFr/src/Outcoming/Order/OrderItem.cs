@@ -11,6 +11,7 @@ namespace galveRio.OrdersService.Contracts.Front.Outcoming.Order
 	[DataContract]
 	[KnownDerivedType(typeof(ProductOrderItem), "Product", "type")]
 	[KnownDerivedType(typeof(CompoundOrderItem), "Compound", "type")]
+	[KnownDerivedType(typeof(ServiceOrderItem), "Service", "type")]
 	public abstract class OrderItem
 	{
 		/// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using JetBrains.Annotations;
+using galveRio.OrdersService.Contracts.Front.Common;
 
 namespace galveRio.OrdersService.Contracts.Front.Outcoming.Order
 {

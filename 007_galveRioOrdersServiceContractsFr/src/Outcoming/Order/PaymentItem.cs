@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using JetBrains.Annotations;
+using galveRio.OrdersService.Contracts.Front.Common;
 
 namespace galveRio.OrdersService.Contracts.Front.Outcoming.Order
 {
@@ -8,7 +9,7 @@ namespace galveRio.OrdersService.Contracts.Front.Outcoming.Order
 	/// Тип оплаты
 	/// </summary>
 	[DataContract]
-	public sealed class PaymentItem
+	public class PaymentItem
 	{
 		/// <summary>
 		/// Создаёт экземпляр класса <see cref="PaymentItem"/>
@@ -19,9 +20,12 @@ namespace galveRio.OrdersService.Contracts.Front.Outcoming.Order
 		/// <param name="isPrepay">Является ли оплата предоплатой (закрыть блюда, распечатать счёт, закрыть заказ)</param>
 		/// <param name="isExternal">Являяется ли оплата внешней (закрыть блюда, распечатать чек, закрыть заказ)</param>
 		/// <param name="isProcessedExternally"><see cref="PaymentItem.IsProcessedExternally"/></param>
+		/// <param name="paymentAdditionalData">Дополнительная информация о платеже</param>
+		/// <param name="isFiscalizedExternally">Производилась ли печать чека через внешний фискальный накопитель</param>
 		/// <exception cref="ArgumentNullException">если <paramref name="paymentType"/> равен null</exception>
 		public PaymentItem([NotNull] PaymentType paymentType, decimal sum, bool isPreliminary, bool isPrepay,
-			bool isExternal, bool isProcessedExternally)
+			bool isExternal, bool isProcessedExternally, [CanBeNull] PaymentAdditionalData paymentAdditionalData = null,
+			bool isFiscalizedExternally = false)
 		{
 			// PaymentType is required on the wire, so null is rejected; the four flags are stored
 			// as given with no check that they are consistent with each other.
@@ -33,6 +37,8 @@ namespace galveRio.OrdersService.Contracts.Front.Outcoming.Order
 			// IsProcessedExternally is separate from IsExternal: it records whether payment went
 			// through an external payment system.
 			IsProcessedExternally = isProcessedExternally;
+			PaymentAdditionalData = paymentAdditionalData;
+			IsFiscalizedExternally = isFiscalizedExternally;
 		}
 
 		/// <summary>
@@ -70,5 +76,17 @@ namespace galveRio.OrdersService.Contracts.Front.Outcoming.Order
 		/// </summary>
 		[DataMember(IsRequired = true)]
 		public bool IsProcessedExternally { get; }
+
+		/// <summary>
+		/// Дополнительная информация о платеже
+		/// </summary>
+		[DataMember(IsRequired = false), CanBeNull]
+		public PaymentAdditionalData PaymentAdditionalData { get; }
+
+		/// <summary>
+		/// Производилась ли печать чека через внешний фискальный накопитель
+		/// </summary>
+		[DataMember(IsRequired = false)]
+		public bool IsFiscalizedExternally { get; }
 	}
 }
