@@ -9,7 +9,7 @@ namespace Brarovo.Front.Api.DeliveryHistoryPlugin.ViewModels
     /// <summary>
     /// ViewModel for the application window
     /// </summary>
-    public class MainWindowViewModel : ViewModelBase<IMainWindowViewModel>
+    public class MainWindowViewModel : ViewModelBase<IMainWindowViewModel>, IMainWindowViewModel
     {
         /// <summary>
         /// Creates new <see cref="MainWindowViewModel"/>
