@@ -2,7 +2,7 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using galveRio.Logging;
 using galveRio.ServiceClient;
-using galveRio.TransportService.Contracts.DigitalSignage;
+using galveRio.TransportService.Contracts.FrontPlugin.DigitalSignage;
 
 namespace galveRio.TransportService.Client
 {

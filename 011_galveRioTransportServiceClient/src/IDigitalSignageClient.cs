@@ -1,7 +1,7 @@
 using System.Threading.Tasks;
 
 using galveRio.ServiceClient;
-using galveRio.TransportService.Contracts.DigitalSignage;
+using galveRio.TransportService.Contracts.FrontPlugin.DigitalSignage;
 
 namespace galveRio.TransportService.Client
 {
