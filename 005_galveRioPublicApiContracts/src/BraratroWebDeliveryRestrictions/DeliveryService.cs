@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using JetBrains.Annotations;
 
 namespace galveRio.PublicApi.Contracts.BraratroWebDeliveryRestrictions
 {

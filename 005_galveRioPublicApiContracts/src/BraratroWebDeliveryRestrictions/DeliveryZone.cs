@@ -1,4 +1,5 @@
 using System.Runtime.Serialization;
+using JetBrains.Annotations;
 
 namespace galveRio.PublicApi.Contracts.BraratroWebDeliveryRestrictions
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using JetBrains.Annotations;
 using galveRio.PublicApi.Contracts.Common;
 
 namespace galveRio.PublicApi.Contracts.GeneralSettings

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using galveRio.PublicApi.Contracts.Deliveries.Common;
 using galveRio.PublicApi.Contracts.Deliveries.Request.CreateOrder;
+using OrderServiceType = galveRio.PublicApi.Contracts.Deliveries.Request.CreateOrder.OrderServiceType;
 
 namespace galveRio.PublicApi.Contracts.Deliveries.Drafts
 {

@@ -3,7 +3,6 @@ namespace galveRio.PublicApi.Contracts.Deliveries.Request
 	using System;
 	using System.Runtime.Serialization;
 	
-	using galveRio.PublicApi.Contracts.Entities;
 	using galveRio.PublicApi.Contracts.Orders.Common;
 	
 	[DataContract]

@@ -5,7 +5,6 @@ namespace galveRio.PublicApi.Contracts.Deliveries.Request
 	
 	using galveRio.Common.Contracts;
 	using galveRio.PublicApi.Contracts.Common;
-	using galveRio.PublicApi.Contracts.Entities;
 	
 	[DataContract]
 	public class CancelOrderRequest : IByOrganization

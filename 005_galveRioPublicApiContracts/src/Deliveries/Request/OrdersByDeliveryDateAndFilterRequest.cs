@@ -6,6 +6,7 @@ using JetBrains.Annotations;
 using galveRio.PublicApi.Contracts.Common;
 using galveRio.PublicApi.Contracts.Deliveries.Common;
 using galveRio.PublicApi.Contracts.Deliveries.Request.CreateOrder;
+using OrderServiceType = galveRio.PublicApi.Contracts.Deliveries.Request.CreateOrder.OrderServiceType;
 
 namespace galveRio.PublicApi.Contracts.Deliveries.Request
 {

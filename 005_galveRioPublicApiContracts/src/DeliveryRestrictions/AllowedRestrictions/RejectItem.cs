@@ -13,7 +13,7 @@ namespace galveRio.PublicApi.Contracts.DeliveryRestrictions.AllowedRestrictions
 			Guid? terminalGroupId,
 			Guid? organizationId,
 			string zone,
-			DeliveryRestrictionRejectCode rejectCode,
+			BraratroWebAllowedDeliveryRestrictions.RejectCode rejectCode,
 			string rejectHint,
 			RejectItemData rejectItemData)
 		{
@@ -44,7 +44,7 @@ namespace galveRio.PublicApi.Contracts.DeliveryRestrictions.AllowedRestrictions
 		/// Machine-readable code; RejectHint holds the human-readable text.
 		/// </summary>
 		[DataMember(IsRequired = true)]
-		public DeliveryRestrictionRejectCode RejectCode { get; }
+		public BraratroWebAllowedDeliveryRestrictions.RejectCode RejectCode { get; }
 
 		[DataMember(IsRequired = true)]
 		public string RejectHint { get; }

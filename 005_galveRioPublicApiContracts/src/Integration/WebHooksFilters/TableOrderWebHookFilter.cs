@@ -1,6 +1,7 @@
 using System.Runtime.Serialization;
 using galveRio.PublicApi.Contracts.Deliveries.Response.Order;
 using galveRio.PublicApi.Contracts.Orders.Common;
+using OrderStatus = galveRio.PublicApi.Contracts.Orders.Common.OrderStatus;
 
 namespace galveRio.PublicApi.Contracts.Integration.WebHooksFilters
 {

@@ -16,7 +16,7 @@ namespace galveRio.PublicApi.Contracts.Internal.KitchenOrders
 	public sealed class KitchenOrderCompoundItem : KitchenOrderCookingItem
 	{
 		/// <summary>
-		/// The base position id is passed as baseOrderItemId, so PositionId on this item holds the
+		/// The base position id is passed as positionId, so PositionId on this item holds the
 		/// id of the order item it wraps.
 		/// </summary>
 		public KitchenOrderCompoundItem(
@@ -37,7 +37,7 @@ namespace galveRio.PublicApi.Contracts.Internal.KitchenOrders
 			bool deleted,
 			int serveGroupNumber,
 			[CanBeNull] string comment,
-			Guid baseOrderItemId,
+			Guid positionId,
 			[NotNull] CompoundItemTemplate template,
 			[NotNull] KitchenOrderCompoundItemComponent primaryComponent,
 			[CanBeNull] KitchenOrderCompoundItemComponent secondaryComponent,
@@ -60,7 +60,7 @@ namespace galveRio.PublicApi.Contracts.Internal.KitchenOrders
 				deleted,
 				serveGroupNumber,
 				comment,
-				baseOrderItemId)
+				positionId)
 		{
 			// Template, primary component and common modifiers are checked here because the base
 			// constructor does not check them.

@@ -36,7 +36,7 @@ namespace galveRio.PublicApi.Contracts.Internal.KitchenOrders
 			bool deleted,
 			int serveGroupNumber,
 			[CanBeNull] string comment,
-			Guid baseOrderItemId)
+			Guid positionId)
 			: base(
 				course,
 				isCookingStarted,
@@ -55,7 +55,7 @@ namespace galveRio.PublicApi.Contracts.Internal.KitchenOrders
 				deleted,
 				serveGroupNumber,
 				comment,
-				baseOrderItemId)
+				positionId)
 		{
 		}
 	}

@@ -33,7 +33,7 @@ namespace galveRio.PublicApi.Contracts.Internal.KitchenOrders
 			bool deleted,
 			int serveGroupNumber,
 			[CanBeNull] string comment,
-			Guid baseOrderItemId,
+			Guid positionId,
 			decimal amount,
 			[NotNull] Product product,
 			[CanBeNull] KitchenOrderModifierItem[] modifiers)
@@ -55,7 +55,7 @@ namespace galveRio.PublicApi.Contracts.Internal.KitchenOrders
 				deleted,
 				serveGroupNumber,
 				comment,
-				baseOrderItemId)
+				positionId)
 		{
 			// The amount is stored as given. Zero or a negative value is not rejected here.
 			Amount = amount;

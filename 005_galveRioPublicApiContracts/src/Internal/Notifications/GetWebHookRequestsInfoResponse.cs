@@ -2,7 +2,7 @@ namespace galveRio.PublicApi.Contracts.Internal.Notifications
 {
     using System;
     using System.Runtime.Serialization;
-    using Common;
+    using galveRio.PublicApi.Contracts.Common;
 
     [DataContract]
     public class GetWebHookRequestsInfoResponse : IWithCorrelationId

@@ -43,6 +43,7 @@ namespace galveRio.PublicApi.Contracts.Internal.Notifications
         [DataMember(IsRequired = false)]
         public string? Subject { get; }
 
+        [DataMember(IsRequired = false)]
         public MessageTextFormat? MessageTextFormat { get; }
 
         [DataMember(IsRequired = true)]

@@ -2,7 +2,6 @@ namespace galveRio.PublicApi.Contracts.Internal.Orders
 {
     using System;
     using System.Runtime.Serialization;
-    using Common.Async;
 
     [DataContract]
     public class OrderCreationInfo

@@ -5,7 +5,6 @@ namespace galveRio.PublicApi.Contracts.Internal.Transport
 	using System;
 	using System.Runtime.Serialization;
 	using galveRio.Common.Contracts.Attributes;
-	using galveRio.Common.Contracts.Serialization.CustomConverters;
 	using Newtonsoft.Json.Converters;
 	using Newtonsoft.Json;
 

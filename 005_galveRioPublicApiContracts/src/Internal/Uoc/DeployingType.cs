@@ -2,7 +2,6 @@ namespace galveRio.PublicApi.Contracts.Internal.Uoc
 {
 	using System;
 	using System.Runtime.Serialization;
-	using Common.Contracts.Attributes;
 	using Newtonsoft.Json.Converters;
 	using Newtonsoft.Json;
 

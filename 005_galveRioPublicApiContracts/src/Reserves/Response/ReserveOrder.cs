@@ -16,7 +16,7 @@ namespace galveRio.PublicApi.Contracts.Reserves.Response
         /// Every argument except menuId is forwarded unchanged to OrderBase, so null handling for
         /// them is decided there.
         /// </summary>
-        public ReserveOrder(decimal sum, int number, string sourceKey, DateTime? whenBillPrinted, DateTime? whenClosed, Conception conception, GuestsInfo guestsInfo, OrderItem[] items, OrderCombo[] combos, PaymentItem[] payments, TipsPaymentItem[] tips, DiscountItem[] discounts, OrderType orderType, Guid terminalGroupId, decimal? processedPaymentsSum, LoyaltyInfo loyaltyInfo, ExternalData[] externalData, string menuId) : base(sum, number, sourceKey, whenBillPrinted, whenClosed, conception, guestsInfo, items, combos, payments, tips, discounts, orderType, terminalGroupId, processedPaymentsSum, loyaltyInfo, externalData)
+        public ReserveOrder(decimal sum, int number, string sourceKey, DateTime? whenBillPrinted, DateTime? whenClosed, Conception conception, Deliveries.Response.Order.GuestsInfo guestsInfo, OrderItem[] items, OrderCombo[] combos, PaymentItem[] payments, TipsPaymentItem[] tips, DiscountItem[] discounts, OrderType orderType, Guid terminalGroupId, decimal? processedPaymentsSum, LoyaltyInfo loyaltyInfo, ExternalData[] externalData, string menuId) : base(sum, number, sourceKey, whenBillPrinted, whenClosed, conception, guestsInfo, items, combos, payments, tips, discounts, orderType, terminalGroupId, processedPaymentsSum, loyaltyInfo, externalData)
         {
             MenuId = menuId;
         }

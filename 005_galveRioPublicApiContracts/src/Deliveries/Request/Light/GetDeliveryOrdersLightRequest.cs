@@ -5,6 +5,7 @@ using galveRio.Common.Contracts.Attributes;
 using galveRio.PublicApi.Contracts.Common;
 using galveRio.PublicApi.Contracts.Deliveries.Common;
 using galveRio.PublicApi.Contracts.Deliveries.Request.CreateOrder;
+using OrderServiceType = galveRio.PublicApi.Contracts.Deliveries.Request.CreateOrder.OrderServiceType;
 
 namespace galveRio.PublicApi.Contracts.Deliveries.Request.Light;
 

@@ -9,7 +9,7 @@ namespace galveRio.PublicApi.Contracts.Deliveries.Response.Light
 	/// default serialization type.
 	/// </summary>
 	[DataContract]
-	[KnownDerivedType(typeof(RegularCustomerLight), "regular", "type", isDefaultSerializationType: true)]
+	[KnownDerivedType(typeof(RegularCustomerLight), "regular", "type", isDefault: true)]
 	[KnownDerivedType(typeof(AnonymousCustomerLight), "one-time", "type")]
 	public abstract class CustomerLight
 	{
