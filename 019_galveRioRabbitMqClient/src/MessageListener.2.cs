@@ -40,6 +40,11 @@ namespace galveRio.RabbitMqClient
         protected bool PropertiesIsRequired;
         protected IModel ReceiveChannel;
         protected string ConsumerTag;
+        /// <summary>
+        /// Set by StartListening and cleared by StopListening, so only a started listener that is
+        /// neither stopped nor disposed comes back on a new connection.
+        /// </summary>
+        protected volatile bool Listening;
 
         public MessageListener(
             ILog logger,
@@ -70,6 +75,7 @@ namespace galveRio.RabbitMqClient
             // up again on the fresh connection.
             connectionManager.OnConnectionRecreated += () =>
             {
+                if (!Listening) return;
                 StopListening();
                 StartListening();
             };
@@ -81,6 +87,7 @@ namespace galveRio.RabbitMqClient
         public virtual void StartListening()
         {
             Logger.Info($"Starting listening [queue: {ResponseQueue}]");
+            Listening = true;
             var started = false;
             while (!started)
             {
@@ -126,8 +133,9 @@ namespace galveRio.RabbitMqClient
         /// Errors are logged and swallowed, so this is safe to call from the reconnect handler and
         /// Dispose even when the channel is already dead.
         /// </summary>
-        public void StopListening()
+        public virtual void StopListening()
         {
+            Listening = false;
             try
             {
                 Logger.Info($"Stop listening [queue: {ResponseQueue}]");

@@ -119,7 +119,7 @@ namespace galveRio.RabbitMqClient
             Task.Factory.StartNew(() =>
             {
                 Dictionary<string, string> headers =
-                    e.BasicProperties.Headers?.ToDictionary(x => x.Key, x => x.Value?.ToString()) ?? new Dictionary<string, string>();
+                    e.BasicProperties.Headers?.ToDictionary(x => x.Key, x => x.Value is byte[] bytes ? Encoding.UTF8.GetString(bytes) : x.Value?.ToString()) ?? new Dictionary<string, string>();
 
                 // Correlation id and app id must travel in the AMQP properties; a copy inside the
                 // custom headers causes rejection.

@@ -37,6 +37,7 @@ namespace galveRio.RabbitMqClient
         /// </summary>
         public override void StartListening()
         {
+            Listening = true;
             try
             {
                 var consumer = new AsyncEventingBasicConsumer(ReceiveChannel);
@@ -49,6 +50,23 @@ namespace galveRio.RabbitMqClient
             catch (Exception exception)
             {
                 Logger.Error($"Problem consume: [queue: {ResponseQueue}]", exception);
+            }
+        }
+
+        /// <summary>
+        /// Only cancels the consumer: the supplied channel stays open because the caller owns it.
+        /// </summary>
+        public override void StopListening()
+        {
+            Listening = false;
+            try
+            {
+                Logger.Info($"Stop listening [queue: {ResponseQueue}]");
+                ReceiveChannel.BasicCancel(ConsumerTag);
+            }
+            catch (Exception e)
+            {
+                Logger.Warn($"Stop listening [queue: {ResponseQueue}] problem: {e}");
             }
         }
 

@@ -51,7 +51,7 @@ namespace galveRio.RabbitMqClient
             if (minReconnectIntervalSec < ReconnectIntervalMininun
                 || maxReconnectIntervalSec < ReconnectIntervalMininun)
             {
-                throw new InvalidOperationException($"{nameof(minReconnectIntervalSec)} & {nameof(minReconnectIntervalSec)} must be greater or equal than {ReconnectIntervalMininun}.");
+                throw new InvalidOperationException($"{nameof(minReconnectIntervalSec)} & {nameof(maxReconnectIntervalSec)} must be greater or equal than {ReconnectIntervalMininun}.");
             }
             this.minReconnectIntervalSec = minReconnectIntervalSec;
             this.maxReconnectIntervalSec = maxReconnectIntervalSec;
