@@ -1,4 +1,5 @@
 using System;
+using galveRio.Common.Contracts;
 using galveRio.Logging;
 using galveRio.Logging.Events;
 using galveRio.Service;

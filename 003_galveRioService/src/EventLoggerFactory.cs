@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using galveRio.Common.Contracts;
 using galveRio.Logging;
 using galveRio.Logging.Events;
 

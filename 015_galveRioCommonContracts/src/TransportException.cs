@@ -15,7 +15,7 @@ namespace galveRio.Common.Contracts
             AllowRetry = allowRetry;
         }
 
-        public TransportException([CanBeNull] string message, bool userFriendly, [CanBeNull] string errorCode)
+        protected TransportException([CanBeNull] string message, bool userFriendly, [CanBeNull] string errorCode)
             : base(message)
         {
             UserFriendly = userFriendly;
@@ -41,10 +41,10 @@ namespace galveRio.Common.Contracts
         public bool AllowRetry { get; }
 
         [DataMember]
-        public bool UserFriendly { get; }
+        public bool UserFriendly { get; private set; }
 
         [CanBeNull]
         [DataMember]
-        public string ErrorCode { get; }
+        public string ErrorCode { get; private set; }
     }
 }
