@@ -53,7 +53,7 @@ namespace OrdersContracts.Tests
                 outgoing();
                 return;
             }
-            Assert.Equal(new DeliveryPointException().Message, Assert.Throws<ArgumentException>(incoming).Message);
+            Assert.Equal("INCORRECT_DELIVERY_POINT", Assert.Throws<DeliveryPointException>(incoming).ErrorCode);
             Assert.Equal("coordinates", Assert.Throws<ArgumentNullException>(outgoing).ParamName);
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using JetBrains.Annotations;
+using galveRio.OrdersService.Contracts.Front.Exceptions;
 
 namespace galveRio.OrdersService.Contracts.Front.Incoming.CreateOrder
 {
@@ -18,7 +19,7 @@ namespace galveRio.OrdersService.Contracts.Front.Incoming.CreateOrder
             // Comment plays no part in the check.
             if (address == null && coordinates == null && externalCartographyId == null)
             {
-                throw new ArgumentException("Coordinates or Address or ExternalCartographyId is required.");
+                throw new DeliveryPointException();
             }
 
             Coordinates = coordinates;
