@@ -696,7 +696,7 @@ namespace Brarovo.Front.Api.Coperto
 					return new[] { (coperto: defaultProduct, count: newCopertosCount) };
 				}
 
-				if(ConfigService.Config.PopupTypeOnOrderCreate == CopertoPopupEditTypeOnOrderCreating.Simple)
+				if(ConfigService.Config.PopupTypeOnOrderCreate == CopertoPopupType.Simple)
 				{
 					// показываем меню выбора копертов на заказ
 					int selectedIndex = vm.ShowChooserPopup(CopertoResources.SelectCopertoSimple, configCopertosViaPriceList.Select(x => x.Name).ToList(), -1, ButtonWidth.Double, null);
@@ -713,7 +713,7 @@ namespace Brarovo.Front.Api.Coperto
 			}
 
 			if(mode == CopertoEditMode.GuestsAdding && guestsCount > orderCopertosCount && configCopertosViaPriceList.Count > 0 // кол-во копертов не уменьшили
-				&& ConfigService.Config.PopupTypeOnGuestAdd == CopertoPopupEditTypeOnGuestAdd.Simple)
+				&& ConfigService.Config.PopupTypeOnGuestAdd == CopertoPopupType.Simple)
 			{
 				// показываем диалоговое окно
 				int newCopertosCount = guestsCount - orderCopertosCount;
@@ -790,7 +790,7 @@ namespace Brarovo.Front.Api.Coperto
 
 		private static ICredentials GetCredentials(this IOperationService os)
 		{
-			return os.AuthenticateByPin("YOUR_PIN");
+			return os.AuthenticateByPin(Config.PluginPin);
 		}
 
 		private static IReadOnlyCollection<IOrderProductItem> GetCopertoProductItems(this IOrder order, ICollection<IProduct> copertoProducts)
