@@ -35,6 +35,8 @@ namespace Brarovo.Front.Api.WebDeliveryRestrictionsPlugin
             // Must run before the log call below, because the log field is assigned only inside
             // it.
             InitializeServices();
+            disposables.Push(serviceProvider.GetRequiredService<INotificationService>().BeforeAddOrderItems
+                .Subscribe(x => BeforeAddOrderItemsHandler(x.order, x.addingItems, x.vm)));
             log.Info("WebDeliveryRestrictionsPlugin started.");
         }
 

@@ -7,19 +7,19 @@ namespace Brarovo.Front.Api.WebDeliveryRestrictionsPlugin.Extensions
     public static class OrderServiceTypesExtensions
     {
         /// <summary>
-        /// Maps front order service types to the transport contract: dine-in becomes Hall and
-        /// pickup becomes Takeout.
+        /// Maps front order service types to the transport contract: courier delivery becomes
+        /// DeliveryByCourier and pickup becomes DeliveryByClient.
         /// </summary>
         public static OrderServiceType ConvertToTransport(this OrderServiceTypes orderServiceTypes)
         {
             switch (orderServiceTypes)
             {
                 case OrderServiceTypes.Common:
-                    return OrderServiceType.Hall;
+                    return OrderServiceType.Common;
                 case OrderServiceTypes.Delivery:
-                    return OrderServiceType.Delivery;
+                    return OrderServiceType.DeliveryByCourier;
                 case OrderServiceTypes.DeliveryPickUp:
-                    return OrderServiceType.Takeout;
+                    return OrderServiceType.DeliveryByClient;
                 default:
                     throw new ArgumentOutOfRangeException("orderServiceTypes");
             }

@@ -16,6 +16,7 @@ using galveRio.GeolocationService.Contracts.FrontPlugin;
 using galveRio.GeolocationService.Contracts.FrontPlugin.BraratroWebAllowedDeliveryRestrictions;
 using galveRio.GeolocationService.Contracts.FrontPlugin.BraratroWebDeliveryRestrictions;
 using Brarovo.Front.Api;
+using Coordinates = galveRio.GeolocationService.Contracts.FrontPlugin.BraratroWebAllowedDeliveryRestrictions.Coordinates;
 
 namespace Brarovo.Front.Api.WebDeliveryRestrictionsPlugin.Services
 {
@@ -215,11 +216,11 @@ namespace Brarovo.Front.Api.WebDeliveryRestrictionsPlugin.Services
             Guid terminalGroupId = this.operationService.GetHostTerminalsGroup().Id;
 
             // Only items for this host's terminal group count. Lower priority values are tried
-            // first; items without zone settings sort with a null priority, which orders before
-            // any number.
+            // first; a null priority (also items without zone settings) is the lowest priority,
+            // tried after any number.
             var allowedItems = response.AllowedItems
                 .Where(item => item.TerminalGroupId.Equals(terminalGroupId))
-                .OrderBy(item => item.ZoneSettings?.Priority)
+                .OrderBy(item => item.ZoneSettings?.Priority ?? int.MaxValue)
                 .ToList();
 
             bool isCourierDelivery = !deliveryOrder.IsSelfService();
@@ -337,8 +338,20 @@ namespace Brarovo.Front.Api.WebDeliveryRestrictionsPlugin.Services
             DayOfWeek previousDayOfWeek = previousDate.DayOfWeek;
             var workIntervalsList = new List<WorkIntervalPerDeliveryDate>();
 
+            // Without work intervals the zone always works and its delivery costs 0.
             if (allowedItem.ZoneSettings?.WorkIntervals == null)
             {
+                workIntervalsList.Add(new WorkIntervalPerDeliveryDate
+                {
+                    Number = 1,
+                    ZoneName = GetZoneName(allowedItem.ZoneSettings),
+                    OpenDate = DateTime.MinValue,
+                    ActualOpenDate = DateTime.MinValue,
+                    CloseDate = DateTime.MaxValue,
+                    ActualCloseDate = DateTime.MaxValue,
+                    CostRules = new List<CostRule> { new CostRule(0, null, null) },
+                    WeekDays = new List<DayOfWeek>()
+                });
                 return workIntervalsList;
             }
 
@@ -514,9 +527,9 @@ namespace Brarovo.Front.Api.WebDeliveryRestrictionsPlugin.Services
                 return true;
             }
             
-            // The lowest MinSum over all rules is the threshold; a rule with a null MinSum is
-            // ignored by Min, and if all are null the comparison is false and the order passes.
-            decimal? minSum = workInterval.CostRules.Min(rule => rule.MinSum);
+            // The lowest MinSum over all rules is the threshold; a rule with a null MinSum has no
+            // lower limit, so then there is no threshold and the order passes.
+            decimal? minSum = workInterval.CostRules.Any(rule => rule.MinSum == null) ? null : workInterval.CostRules.Min(rule => rule.MinSum);
             if (deliverySum < minSum)
             {
                 string error = string.Format(RestrictionsResources.ScheduleZoneErrorFormat,
@@ -544,14 +557,13 @@ namespace Brarovo.Front.Api.WebDeliveryRestrictionsPlugin.Services
             {
                 // Rules are checked in list order and the first match wins. A rule with only
                 // MinSum has no upper bound; with both, MinSum is inclusive and MaxSum exclusive.
-                // Example: 500–1000 matches 500 but not 1000. Rules with a null MinSum never
-                // match.
-                if (costRule.MinSum != null && costRule.MaxSum == null && costRule.MinSum <= deliverySum)
+                // Example: 500–1000 matches 500 but not 1000. A null MinSum is no lower limit.
+                if ((costRule.MinSum == null || costRule.MinSum <= deliverySum) && costRule.MaxSum == null)
                 {
                     return costRule.Cost;
                 }
 
-                if (costRule.MinSum != null && costRule.MaxSum != null && costRule.MinSum <= deliverySum && deliverySum < costRule.MaxSum)
+                if ((costRule.MinSum == null || costRule.MinSum <= deliverySum) && costRule.MaxSum != null && deliverySum < costRule.MaxSum)
                 {
                     return costRule.Cost;
                 }
