@@ -380,6 +380,10 @@ namespace Brarovo.Front.Api.Coperto
 				return;
 			}
 
+			// The selection holds totals for the whole chain; this order's share is what the other orders of the
+			// chain do not already hold of each product.
+			selectedCopertos = selectedCopertos.Select(s => (s.Item1, Math.Max(0, s.Item2 - (int)otherOrders.Where(x => x.Id != order.Id).SelectMany(x => x.GetCopertoProductItems(configCopertos)).Where(item => item.Product.Id == s.Item1.Id).Sum(item => item.Amount)))).ToList();
+
 			try
 			{
 				// The order is reloaded right before the edit session is built, because another
@@ -566,7 +570,8 @@ namespace Brarovo.Front.Api.Coperto
 
 									// Covers returned after over-deletion go to the first guest.
 									editSession.AddOrderProductItem(-amountDiff, defaultCoperto, order, order.Guests.First(), null, OrderItemCourse.DefaultForOrderItem);
-									guestToCopertoCount[order.Guests.First()] -= amountDiff;
+									guestToCopertoCount.TryGetValue(order.Guests.First(), out decimal firstGuestCopertoCount);
+									guestToCopertoCount[order.Guests.First()] = firstGuestCopertoCount - amountDiff;
 									amountDiff = decimal.Zero;
 								}
 
