@@ -53,6 +53,15 @@ namespace Brarovo.Front.Api.DeliveryHistoryPlugin.Localization {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Added: {0}.
+        /// </summary>
+        public static string AddedFormat {
+            get {
+                return ResourceManager.GetString("AddedFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Delivery history.
         /// </summary>
         public static string MainWindowTitle {
