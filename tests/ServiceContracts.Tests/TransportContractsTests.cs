@@ -66,6 +66,8 @@ namespace ServiceContracts.Tests
             Assert.Contains("\"reportAliveInterval\": \"00:00:30\"", json);
             Assert.Contains("\"exchangeStrategy\": \"RmqInHttpOut\"", json);
             Assert.Contains("\"queueReplyPrefix\": \"reply.\"", json);
+            var read = json.FromJson<FrontHandshakeResponse>();
+            Assert.Equal((5L, TimeSpan.FromSeconds(30), "reply."), (read.SentMessagesCounter, read.ReportAliveInterval, read.QueueReplyPrefix));
             Assert.NotNull(Handshake(modules: new Dictionary<string, int[]> { { "Orders", new[] { 1 } } }).AllowedRequestModules);
         }
 
