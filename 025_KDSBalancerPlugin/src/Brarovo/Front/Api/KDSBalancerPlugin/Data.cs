@@ -202,4 +202,49 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 		public string code { get; set; }
 		public bool active { get; set; }
     }
+
+	/// <summary>
+	/// The loaded KDS setup: the cloud's data, or config.json. Instance is static, so it is written
+	/// neither to config.json nor into an order's hash.
+	/// </summary>
+	public class Config : Data
+	{
+		public static Config Instance { get; set; }
+	}
+
+	public class KVSAction
+	{
+		public string terminalCode { get; set; }
+		public PredicateResolution accessLevel { get; set; }
+	}
+
+	public class PredicateResolution
+	{
+		public KVSAccessLevel action { get; set; }
+		public int? bumpToStatusCode { get; set; }
+		public string viewMode { get; set; }
+	}
+
+	public class StateHistory
+	{
+		public int? state { get; set; }
+		public DateTime changed { get; set; }
+		public string terminal { get; set; }
+	}
+
+	public class KitchenOrderAdditionalData
+	{
+		public int group_code { get; set; }
+		public int queue_code { get; set; }
+	}
+
+	/// <summary>
+	/// The values of Terminal.printingStatus.
+	/// </summary>
+	public static class PrintingStatus
+	{
+		public const int none = 0;
+		public const int specification_grill = 1;
+		public const int pick_list = 2;
+	}
 }

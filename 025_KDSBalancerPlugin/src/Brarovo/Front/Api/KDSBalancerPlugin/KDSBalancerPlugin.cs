@@ -28,6 +28,11 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 	[PluginLicenseModuleId(21016318)]
 	public class KDSBalancerPlugin : IFrontPlugin, IDisposable
 	{
+		// The keys of the kitchen order's external data; "KDSBalancePlugin" is the spelling the KDS
+		// screens read.
+		public const string PluginData = "Brarovo.Front.Api.KDSBalancePlugin.Data";
+		public const string PluginKitchenOrderStates = "Brarovo.Front.Api.KDSBalancePlugin.States";
+
 		public static GalveRioClient cloudClient = new GalveRioClient();
 
 		public object bump_lock = new object();
@@ -42,11 +47,11 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 
 		public KDSBalancerPlugin()
 		{
-			// Shutdown is requested here, but construction still continues unless the host stops
-			// it.
+			// Shutdown is requested here, and construction stops.
 			if (!global::Brarovo.Front.Api.KDSBalancerPlugin.Properties.Settings.Default.is_enabled)
 			{
 				PluginContext.Shutdown("Плагин не настроен для запуска");
+				return;
 			}
 
 			var terminalSettings = PluginContext.Operations.GetHostTerminalSettings();
