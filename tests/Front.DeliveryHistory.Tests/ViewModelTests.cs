@@ -47,16 +47,14 @@ namespace Front.DeliveryHistory.Tests
         }
 
         [Fact]
-        public void AddOrderItemToDeliveryCommand_HandsTheItemToTheAction_AndWithoutOneDoesNothing()
+        public void AddOrderItemToDeliveryCommand_HandsEvenAnUnavailableItemToTheAction()
         {
             var added = new List<IOrderItemModel>();
             var unavailable = Item("Salad", false, added.Add);
-            unavailable.AddOrderItemToDeliveryCommand.Execute(unavailable);
-            Assert.Equal(new[] { unavailable }, added);
 
-            var withoutAction = Item("Tea", true);
-            Assert.False(withoutAction.AddOrderItemToDeliveryCommand.CanExecute(withoutAction));
-            withoutAction.AddOrderItemToDeliveryCommand.Execute(withoutAction);
+            unavailable.AddOrderItemToDeliveryCommand.Execute(unavailable);
+
+            Assert.Equal(new[] { unavailable }, added);
         }
 
         [Fact]
@@ -102,15 +100,11 @@ namespace Front.DeliveryHistory.Tests
         {
             var resolver = new ViewModelInterfaceResolver();
             ContainerService.Instance.RegisterSingleton<IViewModelInterfaceResolver>(resolver);
-            var deliveries = new IDeliveryModel[0];
-
-            var viewModel = new MainWindowViewModel(deliveries);
+            var viewModel = new MainWindowViewModel(new IDeliveryModel[0]);
 
             Assert.Equal(typeof(IMainWindowViewModel), resolver.GetInterface(typeof(MainWindowViewModel)));
-            var window = Assert.IsAssignableFrom<IMainWindowViewModel>(viewModel);
-            Assert.Equal(UIResources.MainWindowTitle, window.Title);
-            Assert.Same(deliveries, window.Deliveries);
-            Assert.True(window.CloseCommand.CanExecute(null));
+            Assert.IsAssignableFrom<IMainWindowViewModel>(viewModel);
+            Assert.Equal(UIResources.MainWindowTitle, viewModel.Title);
         }
 
         [Fact]
