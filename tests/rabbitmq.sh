@@ -21,6 +21,9 @@ start() {
     if [ -f "$D/rabbit.pid" ] && kill -0 "$(cat "$D/rabbit.pid")" 2>/dev/null; then
         echo "rabbitmq: node already running (pid $(cat "$D/rabbit.pid"))"; return 0
     fi
+    if (exec 3<>"/dev/tcp/127.0.0.1/$PORT") 2>/dev/null; then
+        echo "rabbitmq: 127.0.0.1:$PORT is taken by another broker (the Debian service?); stop it first" >&2; return 1
+    fi
     rm -rf "$D/mnesia" "$D/log" "$D/rabbit.pid"
     mkdir -p "$D/home" "$D/mnesia" "$D/log"
     echo "[]." > "$D/enabled_plugins"

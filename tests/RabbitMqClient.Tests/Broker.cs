@@ -15,6 +15,13 @@ namespace RabbitMqClient.Tests
     /// </summary>
     public static class Broker
     {
+        /// <summary>
+        /// RabbitMQ.Client 5.x keeps a pool thread blocked per channel with a sync consumer, and the library
+        /// blocks pool threads on barriers and waits; with tests running side by side the pool must not starve.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void WidenThreadPool() => ThreadPool.SetMinThreads(64, 64);
+
         public static readonly Uri Uri = new Uri(Environment.GetEnvironmentVariable("RABBITMQ_URI") ?? "amqp://guest:guest@127.0.0.1:5672");
 
         /// <summary>Sync consumers (sender, queue manager, typed listener) or async ones (raw and RPC listeners).</summary>
@@ -32,8 +39,8 @@ namespace RabbitMqClient.Tests
         public static string DeclareWithDeadLetters(IModel channel, string queue)
         {
             var dead = queue + ".dead";
-            channel.QueueDeclare(dead, false, false, true);
-            channel.QueueDeclare(queue, false, false, true, new Dictionary<string, object>
+            channel.QueueDeclare(dead, false, false, false);
+            channel.QueueDeclare(queue, false, false, false, new Dictionary<string, object>
             {
                 { "x-dead-letter-exchange", "" },
                 { "x-dead-letter-routing-key", dead },
