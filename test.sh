@@ -10,6 +10,8 @@ command -v rabbitmq-server >/dev/null 2>&1 || [ -x /usr/sbin/rabbitmq-server ] |
 if [ ${#need[@]} -gt 0 ]; then
   SUDO=""; [ "$(id -u)" -ne 0 ] && SUDO="sudo"
   $SUDO apt-get update -qq && DEBIAN_FRONTEND=noninteractive $SUDO apt-get install -y -qq "${need[@]}" >/dev/null || { echo "apt-get install ${need[*]} failed"; exit 1; }
+  # The package may start Debian's own broker on 5672; the tests use their private node instead.
+  $SUDO service rabbitmq-server stop >/dev/null 2>&1 || true
 fi
 
 export MONO_IOMAP=all
@@ -18,19 +20,15 @@ export RABBITMQ_URI="${RABBITMQ_URI:-amqp://guest:guest@127.0.0.1:5672}"
 dotnet restore BackEnd.sln || { echo "0 passed, 1 failed"; exit 1; }
 dotnet build BackEnd.sln --no-restore -v q -nologo || { echo "0 passed, 1 failed"; exit 1; }
 
-started_rmq=0
-if [ -f tests/rabbitmq.sh ]; then
-  bash tests/rabbitmq.sh start && started_rmq=1
-fi
+bash tests/rabbitmq.sh start || { echo "0 passed, 1 failed"; exit 1; }
+trap 'bash tests/rabbitmq.sh stop >/dev/null 2>&1' EXIT
 
 results=TestResults
 rm -rf "$results"
 dotnet test BackEnd.sln --no-build --logger "trx" --results-directory "$results"
 rc=$?
 
-[ $started_rmq -eq 1 ] && bash tests/rabbitmq.sh stop
-
-python3 - "$results" "$rc" <<'PY'
+summary=$(python3 - "$results" "$rc" <<'PY'
 import glob, sys, xml.etree.ElementTree as ET
 passed = failed = 0
 for f in glob.glob(sys.argv[1] + "/*.trx"):
@@ -40,5 +38,8 @@ for f in glob.glob(sys.argv[1] + "/*.trx"):
 if failed == 0 and sys.argv[2] != "0":
     failed = 1
 print(f"{passed} passed, {failed} failed")
-sys.exit(1 if failed else 0)
 PY
+)
+bash tests/rabbitmq.sh stop >/dev/null 2>&1; trap - EXIT
+echo "$summary"
+case "$summary" in *" 0 failed") exit 0;; *) exit 1;; esac
