@@ -135,7 +135,7 @@ namespace Front.KDSBalancer.Tests
         public string Call(string operation, object request) =>
             Front.CallExternalOperation<string, string>(Service, operation, JsonConvert.SerializeObject(request));
 
-        /// <summary>Presses a plug-ins menu button; a text file the button opens with Process.Start has no viewer here.</summary>
+        /// <summary>Presses a plug-ins menu button. Process.Start of a text file throws here (no viewer), which ends the button there.</summary>
         public void Press(string caption)
         {
             try
