@@ -78,7 +78,7 @@ namespace Front.KDSBalancer.Tests
                 KdsFront.Until(() => f.Status(order.Id) == KitchenOrderItemProcessingStatus.Completed && f.Front.PrintedDocuments.Count == 1);
                 var data = f.Data(order.Id);
                 Assert.Equal(3, data.state);
-                Assert.Empty(data.actions.Concat(data.items.SelectMany(i => i.actions)).Where(a => a.terminalCode == "K1"));
+                Assert.DoesNotContain(data.actions.Concat(data.items.SelectMany(i => i.actions)), a => a.terminalCode == "K1");
                 var states = f.States(order.Id);
                 Assert.Equal((3, "K1"), (states.states.Last().state, states.states.Last().terminal));
                 Assert.Equal((5, "K1"), (states.item_states.Single().states.Last().state, states.item_states.Single().states.Last().terminal));
