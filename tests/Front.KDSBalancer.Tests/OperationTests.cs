@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Brarovo.Front.Api.Data.Kitchen;
 using Brarovo.Front.Api.Data.Orders;
+using Brarovo.Front.Api.InMemory;
 using Brarovo.Front.Api.KDSBalancerPlugin;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -85,6 +86,39 @@ namespace Front.KDSBalancer.Tests
                 Assert.Same(printer, f.Front.PrintedDocuments.Single().Printer);
                 Assert.Contains("Заказ №" + order.Number, f.Front.PrintedDocuments.Single().Document.Markup.ToString());
                 Assert.Equal(KitchenOrderItemProcessingStatus.Idle, f.Status(other.Id));
+            }
+        }
+
+        [Fact]
+        public void Bump_OfASeparateModifiersTerminal_ChangesOnlyThatModifier()
+        {
+            using (var f = new KdsFront())
+            {
+                var bar = new Kitchen();
+                f.CloudConfig.terminals = new List<Terminal>
+                {
+                    f.Terminal("K1"),
+                    f.Terminal("BAR", t => { t.mainItemsPredicates[0].productionPlaceCode = bar.Id.ToString(); t.mainItemsPredicates[0].bumpToStatusCode = "COMPLETED"; }),
+                };
+                f.Start();
+                var sauce = new KitchenOrderModifierItem { Kitchen = bar, Product = f.Dish, IsSeparate = true };
+                var salt = new KitchenOrderModifierItem { Kitchen = bar, Product = f.Dish };
+                var dish = f.Item();
+                dish.Modifiers = new[] { sauce, salt };
+                var order = f.Send(items: dish);
+                KdsFront.Until(() => f.Data(order.Id)?.items?.Count > 0);
+
+                var items = f.Data(order.Id).items;
+                Assert.Equal(new[] { dish.Id, sauce.Id }, items.Select(i => i.id));
+                Assert.Equal(dish.Id, items[1].parentItemId);
+                Assert.Equal(new[] { "K1" }, items[0].actions.Select(a => a.terminalCode));
+                Assert.Equal(new[] { "BAR" }, items[1].actions.Select(a => a.terminalCode));
+
+                f.Call("Bump", new { terminal = "BAR", orderId = order.Id });
+                Func<IKitchenOrderProductItem> stored = () => (IKitchenOrderProductItem)f.Front.GetKitchenOrderById(order.Id).Items[0];
+                KdsFront.Until(() => stored().Modifiers[0].ProcessingStatus == KitchenOrderItemProcessingStatus.Completed);
+                Assert.Equal((KitchenOrderItemProcessingStatus.Idle, KitchenOrderItemProcessingStatus.Idle), (stored().ProcessingStatus, stored().Modifiers[1].ProcessingStatus));
+                Assert.Equal((5, "BAR"), (f.States(order.Id).item_states.Single(s => s.id == sauce.Id).states.Last().state, f.States(order.Id).item_states.Single(s => s.id == sauce.Id).states.Last().terminal));
             }
         }
 
