@@ -21,18 +21,13 @@ namespace Brarovo.Front.Api.InMemory
         /// <summary>Grows with every change; an edit session made on an older revision is refused.</summary>
         public int Revision { get; set; }
 
-        /// <summary>The next revision of this order with the given items.</summary>
-        internal Order NextRevision(IEnumerable<IOrderRootItem> newItems) =>
-            new Order(newItems.ToArray())
-            {
-                Id = Id,
-                Number = Number,
-                Status = Status,
-                Tables = Tables,
-                Guests = Guests,
-                EstimatedGuestsCount = EstimatedGuestsCount,
-                GroupOrderId = GroupOrderId,
-                Revision = Revision + 1
-            };
+        /// <summary>The next revision of this order (of the same kind, with all its members) with the given items.</summary>
+        internal Order NextRevision(IEnumerable<IOrderRootItem> newItems)
+        {
+            var next = (Order)MemberwiseClone();
+            next.items = newItems.ToList();
+            next.Revision = Revision + 1;
+            return next;
+        }
     }
 }

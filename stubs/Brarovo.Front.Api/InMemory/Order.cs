@@ -7,7 +7,7 @@ namespace Brarovo.Front.Api.InMemory
 {
     public partial class Order : IOrder
     {
-        private readonly List<IOrderRootItem> items = new List<IOrderRootItem>();
+        private List<IOrderRootItem> items = new List<IOrderRootItem>();
 
         public Order(params IOrderRootItem[] items)
         {
