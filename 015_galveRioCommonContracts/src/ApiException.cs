@@ -5,7 +5,7 @@ namespace galveRio.Common.Contracts
   using System.Runtime.Serialization;
 
   /// <summary>
-  /// Never retryable, since false is always passed to the base; Status defaults to 500.
+  /// Never retryable and never user friendly (false is always passed to the base); Status defaults to 500.
   /// </summary>
   public class ApiException : TransportException
   {
