@@ -2,10 +2,7 @@
 // request as JSON to {base address}/{route}; the base address comes from the FRONT_BRARATRO_WEB_BASE_ADDRESS environment
 // variable (e.g. http://127.0.0.1:5081). A call that does not succeed throws.
 using System;
-using System.Net.Http;
-using System.Text;
 using Brarovo.Front.Api.galveRio.Contracts;
-using Newtonsoft.Json;
 
 namespace Brarovo.Front.Api.galveRio.Client
 {
@@ -13,29 +10,15 @@ namespace Brarovo.Front.Api.galveRio.Client
     {
         public const string BaseAddressVariable = "FRONT_BRARATRO_WEB_BASE_ADDRESS";
 
-        private static readonly HttpClient Http = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
-
         public void CallBraratroWeb(string route, object request)
         {
             Post(route, request);
         }
 
         /// <summary>POSTs the request as JSON and returns the answer's body.</summary>
-        internal string Post(string route, object request)
-        {
-            var baseAddress = Environment.GetEnvironmentVariable(BaseAddressVariable);
-            if (string.IsNullOrWhiteSpace(baseAddress))
-                throw new BraratroWebCallException($"The web back end's base address is not set ({BaseAddressVariable}).");
-
-            var uri = new Uri(baseAddress.TrimEnd('/') + "/" + route.TrimStart('/'));
-            using (var content = new StringContent(JsonConvert.SerializeObject(request), Encoding.UTF8, "application/json"))
-            using (var response = Http.PostAsync(uri, content).GetAwaiter().GetResult())
-            {
-                var body = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
-                if (!response.IsSuccessStatusCode)
-                    throw new BraratroWebCallException($"Call {route} failed: {(int)response.StatusCode} {body}");
-                return body;
-            }
-        }
+        internal string Post(string route, object request) =>
+            JsonPost.Send(BaseAddressVariable, route, request,
+                message => new BraratroWebCallException(message),
+                message => new BraratroWebCallException(message));
     }
 }
