@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading.Tasks;
 using Brarovo.Front.Api.Coperto;
 using Brarovo.Front.Api.Coperto.Resources;
 using Brarovo.Front.Api.galveRio.Client;
+using Front.Tests.Shared;
 using Xunit;
 
 namespace Front.Coperto.Tests
@@ -82,43 +80,23 @@ namespace Front.Coperto.Tests
         /// <summary>The web back end on 127.0.0.1: records each request's path and answers with the set status.</summary>
         private sealed class TestWeb : IDisposable
         {
-            private readonly HttpListener listener = new HttpListener();
+            private readonly LocalWeb web;
 
             public TestWeb()
             {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                BaseAddress = $"http://127.0.0.1:{port}/";
-                listener.Prefixes.Add(BaseAddress);
-                listener.Start();
-                Task.Run(() =>
+                web = new LocalWeb((path, body) =>
                 {
-                    while (listener.IsListening)
-                    {
-                        HttpListenerContext context;
-                        try
-                        {
-                            context = listener.GetContext();
-                        }
-                        catch (Exception)
-                        {
-                            return;
-                        }
-                        lock (Paths)
-                            Paths.Add(context.Request.Url.AbsolutePath);
-                        context.Response.StatusCode = Status;
-                        context.Response.Close();
-                    }
+                    lock (Paths)
+                        Paths.Add(path);
+                    return (Status, null);
                 });
             }
 
-            public string BaseAddress { get; }
+            public string BaseAddress => web.BaseAddress;
             public int Status { get; set; } = 200;
             public List<string> Paths { get; } = new List<string>();
 
-            public void Dispose() => listener.Close();
+            public void Dispose() => web.Dispose();
         }
     }
 }

@@ -4,9 +4,6 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using Brarovo.Front.Api;
 using Brarovo.Front.Api.Data.Kitchen;
@@ -15,6 +12,7 @@ using Brarovo.Front.Api.galveRio.Client;
 using Brarovo.Front.Api.InMemory;
 using Brarovo.Front.Api.KDSBalancerPlugin;
 using Brarovo.Front.Api.KDSBalancerPlugin.Properties;
+using Front.Tests.Shared;
 using Newtonsoft.Json;
 using Xunit;
 
@@ -31,7 +29,7 @@ namespace Front.KDSBalancer.Tests
         public const string Service = "Brarovo.Front.Api.KDSBalancerPlugin";
         private static readonly TextWriter ConsoleOut = Console.Out;
         private readonly StringWriter log = new StringWriter();
-        private readonly HttpListener cloud = new HttpListener();
+        private readonly LocalWeb cloud;
 
         public InMemoryFront Front { get; } = new InMemoryFront();
         public ViewManager Vm => (ViewManager)Front.ViewManager;
@@ -66,11 +64,8 @@ namespace Front.KDSBalancer.Tests
                 terminals = new List<Terminal> { Terminal("K1", t => t.ordersPredicate.showQueueCodes.Add(1)), Terminal("K2", t => t.ordersPredicate.showQueueCodes.Add(2)) }
             };
 
-            var port = FreePort();
-            cloud.Prefixes.Add($"http://127.0.0.1:{port}/");
-            cloud.Start();
-            Environment.SetEnvironmentVariable(GalveRioClient.BaseAddressVariable, $"http://127.0.0.1:{port}");
-            new Thread(Serve) { IsBackground = true }.Start();
+            cloud = new LocalWeb(Answer);
+            Environment.SetEnvironmentVariable(GalveRioClient.BaseAddressVariable, cloud.BaseAddress.TrimEnd('/'));
         }
 
         public string Log => log.ToString();
@@ -161,7 +156,7 @@ namespace Front.KDSBalancer.Tests
         public void Dispose()
         {
             Console.SetOut(ConsoleOut);
-            cloud.Close();
+            cloud.Dispose();
             Config.Instance = null;
         }
 
@@ -171,43 +166,15 @@ namespace Front.KDSBalancer.Tests
             return json == null ? default(T) : JsonConvert.DeserializeObject<T>(json);
         }
 
-        private void Serve()
+        private (int, string) Answer(string route, string body)
         {
-            while (cloud.IsListening)
-            {
-                HttpListenerContext context;
-                try
-                {
-                    context = cloud.GetContext();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                string body;
-                using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
-                    body = reader.ReadToEnd();
-                var route = context.Request.Url.AbsolutePath;
-                lock (CloudRequests)
-                    CloudRequests.Add((route, body));
-                var config = CloudConfig;
-                var answer = route == "/api/internal/kor/config"
-                    ? config == null ? null : JsonConvert.SerializeObject(new KdsConfigResponse { data = config })
-                    : route == "/api/internal/kor/terminal/set-status" ? "{\"error\":false}" : null;
-                context.Response.StatusCode = answer == null ? 500 : 200;
-                var bytes = Encoding.UTF8.GetBytes(answer ?? "{}");
-                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                context.Response.Close();
-            }
-        }
-
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
+            lock (CloudRequests)
+                CloudRequests.Add((route, body));
+            var config = CloudConfig;
+            var answer = route == "/api/internal/kor/config"
+                ? config == null ? null : JsonConvert.SerializeObject(new KdsConfigResponse { data = config })
+                : route == "/api/internal/kor/terminal/set-status" ? "{\"error\":false}" : null;
+            return (answer == null ? 500 : 200, answer ?? "{}");
         }
     }
 }
