@@ -209,7 +209,6 @@ namespace Brarovo.Front.Api.InMemory
             {
                 var next = order.NextRevision(order.Items);
                 next.Status = status;
-                next.Payments = order.Payments;
                 return next;
             });
         }
