@@ -9,6 +9,7 @@ namespace galveRio.CommandsService.Contracts.Front
 	[DataContract]
 	[KnownDerivedType(typeof(SuccessCommandStatus), "Success", "state")]
 	[KnownDerivedType(typeof(ErrorCommandStatus), "Error", "state")]
+	[KnownDerivedType(typeof(InProgressCommandStatus), "InProgress", "state")]
 	public abstract class CommandStatus
 	{
 	}

@@ -230,9 +230,10 @@ namespace Brarovo.Front.Api.Coperto
 
 		public static void OnChildOrderCreated((IOrder parent, IOrder child, IOperationService os, IViewManager vm) state)
 		{
-			ChildToParentOrderCache[state.child.Id] = state.parent.Id;
-			if(!ParentToChildOrdersCache.TryGetValue(state.parent.Id, out List<Guid> group))
-				ParentToChildOrdersCache[state.parent.Id] = group = new List<Guid>{ state.parent.Id };
+			Guid rootOrderId = ChildToParentOrderCache.TryGetValue(state.parent.Id, out Guid parentsParentId) ? parentsParentId : state.parent.Id;
+			ChildToParentOrderCache[state.child.Id] = rootOrderId;
+			if(!ParentToChildOrdersCache.TryGetValue(rootOrderId, out List<Guid> group))
+				ParentToChildOrdersCache[rootOrderId] = group = new List<Guid>{ rootOrderId };
 
 			group.Add(state.child.Id);
 		}

@@ -153,5 +153,22 @@ namespace Front.Coperto.Tests
                 Assert.Equal(3, f.Amount(child.Id, coperto));
             }
         }
+
+        [Fact]
+        public void SplitOfASplitOrder_CopertoBalancedOverTheRootsGroup()
+        {
+            using (var f = new CopertoFront())
+            {
+                var coperto = f.Front.AddProduct("Coperto", f.Hall);
+                f.Start(coperto);
+                var root = f.Open(f.HallTable, 2, 2);
+                f.Front.CloseOrder();
+                var child = f.Front.SplitOrder(root.Id, 1, f.Order(root.Id).Items.OfType<Brarovo.Front.Api.InMemory.OrderProductItem>().First().Id);
+                f.Front.SplitOrder(child.Id, 1);
+                f.Front.OpenOrder(child.Id);
+                f.Front.ChangeGuests(child.Id, 2);
+                Assert.Equal(4, f.Amount(child.Id, coperto));
+            }
+        }
     }
 }

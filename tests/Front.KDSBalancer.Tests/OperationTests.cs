@@ -165,6 +165,32 @@ namespace Front.KDSBalancer.Tests
         }
 
         [Fact]
+        public void GetLastOrders_OfATwoStageTerminal_AnswersEachOrdersLatestState()
+        {
+            using (var f = new KdsFront())
+            {
+                f.CloudConfig.terminals[0] = f.Terminal("K1", t => t.mainItemsPredicates = new List<MainItemsPredicate>
+                {
+                    new MainItemsPredicate { productionPlaceCode = f.Kitchen.Id.ToString(), preparationStatusCode = "READY_FOR_COOKING", bumpToStatusCode = "COOKING_1" },
+                    new MainItemsPredicate { productionPlaceCode = f.Kitchen.Id.ToString(), preparationStatusCode = "COOKING_1", bumpToStatusCode = "COMPLETED" },
+                });
+                f.Start();
+                var a = f.SendBalanced();
+                var b = f.SendBalanced();
+                foreach (var (order, status) in new[] { (a, KitchenOrderItemProcessingStatus.Cooking1), (b, KitchenOrderItemProcessingStatus.Cooking1), (a, KitchenOrderItemProcessingStatus.Completed) })
+                {
+                    KdsFront.Until(() => f.Data(order.Id).items[0].actions.Any(x => x.terminalCode == "K1" && x.accessLevel.bumpToStatusCode == (int)status));
+                    f.Call("Bump", new { terminal = "K1", orderId = order.Id });
+                    KdsFront.Until(() => f.Status(order.Id) == status);
+                }
+
+                var data = JObject.Parse(f.Call("GetLastOrders", new { terminal = "K1" }))["data"];
+                Assert.Equal(new[] { a.Id, b.Id }, data.Select(o => (Guid)o["orderId"]));
+                Assert.Equal((int)KitchenOrderItemProcessingStatus.Completed, (int)data[0]["state"]["state"]);
+            }
+        }
+
+        [Fact]
         public void GetTerminals_AnswersEveryTerminalWithItsState()
         {
             using (var f = new KdsFront())

@@ -83,6 +83,13 @@ namespace OrdersContracts.Tests
         }
 
         [Fact]
+        public void PaymentTypeKeepsItsKind()
+        {
+            var read = $"{{\"id\":\"{Guid.NewGuid()}\",\"kind\":6,\"name\":\"Aggregator\"}}".FromJson<Out.PaymentType>();
+            Assert.Equal(PaymentTypeKind.External, read.Kind);
+        }
+
+        [Fact]
         public void UnknownPaymentKindIsRefused()
         {
             var json = new In.Payment[] { new In.CashPayment(1, Guid.NewGuid(), false) }.ToJson().Replace("\"Cash\"", "\"Voucher\"");

@@ -105,6 +105,15 @@ namespace ServiceContracts.Tests
             Assert.Throws<ArgumentNullException>(() => new ChangeCommandStatusRequest(id, null));
         }
 
+        [Fact]
+        public void CommandStatus_InProgressTravelsByItsStateTag()
+        {
+            var json = new ChangeCommandStatusRequest(Guid.NewGuid(), new InProgressCommandStatus()).ToJson();
+
+            Assert.Contains("\"state\": \"InProgress\"", json);
+            Assert.IsType<InProgressCommandStatus>(json.FromJson<ChangeCommandStatusRequest>().CommandStatus);
+        }
+
         [Theory]
         [InlineData(ClaimStatus.ReadyForApproval, "ready_for_approval")]
         [InlineData(ClaimStatus.CancelledByTaxi, "cancelled_by_taxi")]

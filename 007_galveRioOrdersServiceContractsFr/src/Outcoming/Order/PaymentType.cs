@@ -16,14 +16,14 @@ namespace galveRio.OrdersService.Contracts.Front.Outcoming.Order
 		/// </summary>
 		/// <param name="id">Уникальный идентификатор</param>
 		/// <param name="name">Название типа</param>
-		/// <param name="paymentTypeKind"><see cref="PaymentTypeKind"/></param>
+		/// <param name="kind"><see cref="PaymentTypeKind"/></param>
 		/// <exception cref="ArgumentNullException">если <paramref name="name"/> равен null</exception>
-		public PaymentType(Guid id, [NotNull] string name, PaymentTypeKind paymentTypeKind)
+		public PaymentType(Guid id, [NotNull] string name, PaymentTypeKind kind)
 		{
 			Id = id;
 			// Kind is assigned before Name's null check, but a throw discards the partly built
 			// object, so the order has no effect.
-			Kind = paymentTypeKind;
+			Kind = kind;
 			Name = name ?? throw new ArgumentNullException(nameof(name));
 		}
 

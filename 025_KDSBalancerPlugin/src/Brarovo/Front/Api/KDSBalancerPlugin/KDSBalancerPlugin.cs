@@ -341,12 +341,12 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 						a.data.item_states.Any(x => x.states.Any(y => y.terminal == terminal)))
 					.Select(a => {
 						var order = a.order;
-						var state = a.data.states.FirstOrDefault(x => x.terminal == terminal);
+						var state = a.data.states.LastOrDefault(x => x.terminal == terminal);
 						if (state == null)
 						{
-							// If the order has no order-level history for this terminal, the first
+							// If the order has no order-level history for this terminal, the latest
 							// item-level entry is used for sorting.
-							state = a.data.item_states.SelectMany(x => x.states).FirstOrDefault(x => x.terminal == terminal);
+							state = a.data.item_states.SelectMany(x => x.states).OrderBy(x => x.changed).LastOrDefault(x => x.terminal == terminal);
 						}
 						return (order: order, state: state, item_states: a.data.item_states.Where(x => x.states.Any(y => y.terminal == terminal)));
 					})
