@@ -41,7 +41,7 @@ namespace FrontHost
                 return 2;
             }
 
-            var licence = pluginType.GetCustomAttribute<PluginLicenseModuleIdAttribute>();
+            var licence = pluginType.GetCustomAttribute<PluginLicenseModuleIdAttribute>(inherit: true);
             if (licence != null && !PluginLicenseCheck.IsLicensed(licence.ModuleId, out var refusal))
             {
                 log.Error($"Plug-in {pluginType.FullName} not started: {refusal}");
@@ -51,6 +51,7 @@ namespace FrontHost
             PluginContext.Log = log;
             PluginContext.Operations = front;
             PluginContext.Notifications = front;
+            PluginContext.Integration = front;
             front.SendExternalNotification("CloudApiConnectionStatus",
                 string.IsNullOrWhiteSpace(Environment.GetEnvironmentVariable(CloudApiClient.BaseAddressVariable)) ? "Inactive" : "Alive");
 

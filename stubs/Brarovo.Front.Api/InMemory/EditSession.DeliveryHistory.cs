@@ -26,7 +26,8 @@ namespace Brarovo.Front.Api.InMemory
                     secondaryProduct == null ? null : new OrderCompoundItemComponent(secondaryProduct))
                 {
                     Size = productSize,
-                    Guest = guest
+                    Guest = guest,
+                    ResultSum = new[] { primaryProduct, secondaryProduct }.Where(p => p != null).Average(p => ((Product)p).Price) * amount
                 };
                 items.Add(stub.Item);
             });

@@ -85,7 +85,7 @@ namespace Brarovo.Front.Api.InMemory
                     throw new CannotAddInactiveProductException($"The product “{product.Name}” is inactive.");
                 if (!current.Guests.Contains(guest))
                     throw new EntityModifiedException($"The guest is no longer in order #{current.Number}.");
-                items.Add(new OrderProductItem(product, 0m) { Amount = stub.Amount, Guest = guest, Size = productSize });
+                items.Add(new OrderProductItem(product, ((Product)product).Price * stub.Amount) { Amount = stub.Amount, Guest = guest, Size = productSize });
             });
             return stub;
         }

@@ -288,6 +288,8 @@ namespace Brarovo.Front.Api.InMemory
         public RestaurantSection AddSection(string name, params int[] tableNumbers)
         {
             var section = new RestaurantSection(name, tableNumbers.Select(n => new Table(n, $"Table {n}")));
+            foreach (Table table in section.Tables)
+                table.RestaurantSection = section;
             lock (stateSync)
                 sections.Add(section);
             RaiseQueued(() => restaurantSectionChanged.OnNext(new EntityChangedEventArgs<IRestaurantSection>(EntityEventType.OnInsert, section)));
@@ -332,7 +334,7 @@ namespace Brarovo.Front.Api.InMemory
             OrderProductItem item = null;
             ChangeOrder(orderId, order =>
             {
-                item = new OrderProductItem(product, 0m) { Amount = amount, Guest = order.Guests[guestIndex] };
+                item = new OrderProductItem(product, ((Product)product).Price * amount) { Amount = amount, Guest = order.Guests[guestIndex] };
                 return order.NextRevision(order.Items.Concat(new[] { item }));
             });
             return item;

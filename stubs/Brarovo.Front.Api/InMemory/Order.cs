@@ -1,4 +1,4 @@
-// Stand-in for the front program's plug-in API (not the real thing): an order of the in-memory front; its sum is the sum of its product items.
+// Stand-in for the front program's plug-in API (not the real thing): an order of the in-memory front; its sum is the sum of its items that are not deleted.
 using System.Collections.Generic;
 using System.Linq;
 using Brarovo.Front.Api.Data.Orders;
@@ -16,7 +16,8 @@ namespace Brarovo.Front.Api.InMemory
 
         public IReadOnlyList<IOrderRootItem> Items => items;
 
-        public decimal ResultSum => items.OfType<IOrderProductItem>().Sum(item => item.ResultSum);
+        public decimal ResultSum => items.OfType<IOrderProductItem>().Where(item => !item.Deleted).Sum(item => item.ResultSum)
+            + items.OfType<OrderCompoundItem>().Where(item => !item.Deleted).Sum(item => item.ResultSum);
 
         internal void AddItems(IEnumerable<IOrderRootItem> newItems) => items.AddRange(newItems);
     }

@@ -21,6 +21,7 @@ namespace Brarovo.Front.Api.InMemory
         public decimal Amount { get; }
         public IProductSize Size { get; set; }
         public IOrderGuestItem Guest { get; set; }
+        public decimal ResultSum { get; set; }
         public bool Deleted { get; set; }
         public IOrderCompoundItemComponent PrimaryComponent { get; }
         public IOrderCompoundItemComponent SecondaryComponent { get; }

@@ -14,16 +14,6 @@ namespace Brarovo.Front.Api.InMemory
         public string DeletionComment { get; set; }
         public WriteoffOptions DeletionWriteoff { get; set; }
 
-        internal OrderProductItem Copy() =>
-            new OrderProductItem(Product, ResultSum)
-            {
-                Id = Id,
-                Amount = Amount,
-                Guest = Guest,
-                PrintTime = PrintTime,
-                Deleted = Deleted,
-                DeletionComment = DeletionComment,
-                DeletionWriteoff = DeletionWriteoff
-            };
+        internal OrderProductItem Copy() => (OrderProductItem)MemberwiseClone();
     }
 }

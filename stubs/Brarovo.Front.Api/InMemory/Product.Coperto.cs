@@ -7,6 +7,7 @@ namespace Brarovo.Front.Api.InMemory
     public partial class Product
     {
         public string Name { get; set; }
+        public decimal Price { get; set; }
         public ProductType Type { get; set; } = ProductType.DISH;
         public IRateSchedule RateSchedule { get; set; }
         public bool IsActive { get; set; } = true;
