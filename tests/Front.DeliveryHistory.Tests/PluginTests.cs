@@ -43,7 +43,7 @@ namespace Front.DeliveryHistory.Tests
                     Modifiers = new[] { new OrderModifierItem(bread, 1, group) }
                 },
                 new OrderProductItem(salad, 6m) { Amount = 1 },
-                new OrderProductItem(salad, 0m) { Amount = 1, Deleted = true });
+                new OrderProductItem(salad, 1.90m) { Amount = 1, Deleted = true });
             Delivery(new Customer(Guid.NewGuid()), new DateTime(2026, 11, 5), "Other st", new OrderProductItem(soup, 7m) { Amount = 1 });
             Delivery(customer, new DateTime(2026, 11, 20), "Side st",
                 new OrderCompoundItem(new CompoundItemTemplate(Guid.NewGuid(), "Pizza"), 1,
