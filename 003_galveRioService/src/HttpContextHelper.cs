@@ -95,6 +95,7 @@ namespace galveRio.Service
                 // copied even when the logged text is cut.
                 context.Response.Body.Seek(0, SeekOrigin.Begin);
                 await responseBody.CopyToAsync(originalBodyStream);
+                context.Response.Body = originalBodyStream;
                 return new string(logBuffer);
             }
         }
