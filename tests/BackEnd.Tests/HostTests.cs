@@ -175,15 +175,21 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void Logging_CutsBodiesAndSkipsIgnoredPaths()
+        public void Logging_CutsBodiesHidesCredentialsAndSkipsIgnoredPaths()
         {
             var marker = Guid.NewGuid().ToString("N");
-            host.Http.PostAsync(host.Url(host.InternalPort, "/api/Test/Echo"),
-                new StringContent("{\"text\":\"" + marker + "\"}", Encoding.UTF8, "application/json")).Wait();
+            var request = new HttpRequestMessage(HttpMethod.Post, host.Url(host.InternalPort, "/api/Test/Echo"))
+            {
+                Content = new StringContent("{\"text\":\"" + marker + "\"}", Encoding.UTF8, "application/json")
+            };
+            request.Headers.Add("Authorization", "Bearer secret-token");
+            host.Http.SendAsync(request).Wait();
             host.Http.GetAsync(host.Url(host.InternalPort, "/warmup?" + marker)).Wait();
 
             var logged = TestStartup.Log.Lines.Single(x => x.StartsWith("Executing action by uri /api/Test/Echo") && x.Contains(marker.Substring(0, 4)));
             Assert.EndsWith(Environment.NewLine + "{\"text\":\"" + marker.Substring(0, 4) + ".", logged);
+            Assert.Contains("Authorization: ***", logged);
+            Assert.DoesNotContain("secret-token", logged);
             Assert.DoesNotContain(TestStartup.Log.Lines, x => x.Contains("/warmup"));
         }
 

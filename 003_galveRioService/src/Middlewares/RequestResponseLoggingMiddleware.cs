@@ -155,8 +155,16 @@ namespace galveRio.Service.Middlewares
                 throw new ArgumentNullException(nameof(headers));
             }
 
-            var headerStrings = headers.Select(h => h.Key + ": " + h.Value.ToString());
+            var headerStrings = headers.Select(h => h.Key + ": " + (IsSensitiveHeader(h.Key) ? "***" : h.Value.ToString()));
             return string.Join(",", headerStrings);
+        }
+
+        private static bool IsSensitiveHeader(string name)
+        {
+            return string.Equals(name, "Authorization", StringComparison.OrdinalIgnoreCase)
+                   || string.Equals(name, "Proxy-Authorization", StringComparison.OrdinalIgnoreCase)
+                   || string.Equals(name, "Cookie", StringComparison.OrdinalIgnoreCase)
+                   || string.Equals(name, "Set-Cookie", StringComparison.OrdinalIgnoreCase);
         }
     }
 }
