@@ -19,8 +19,8 @@ namespace galveRio.PublicApi.Contracts.DeliveryRestrictions.AllowedRestrictions
 			}
 			// The array wins over the single id, even when both are given. The cast is safe here
 			// only because the check above ensures a single id exists when the array is null or
-			// empty; an empty array is kept as it is.
-			Guid[] resolvedOrganizationIds = organizationIds ?? (new[] { (Guid)organizationId });
+			// empty; an empty array falls back to the single id.
+			Guid[] resolvedOrganizationIds = (organizationIds != null && organizationIds.Length > 0) ? organizationIds : new[] { (Guid)organizationId };
 			OrganizationIds = resolvedOrganizationIds;
 			DeliveryAddress = deliveryAddress;
 			OrderLocation = orderLocation;
