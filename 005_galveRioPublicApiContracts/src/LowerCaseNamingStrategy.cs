@@ -26,9 +26,9 @@ namespace galveRio.PublicApi.Contracts
 
 		protected override string ResolvePropertyName(string name)
 		{
-			// ToLower uses the current culture, so the resulting names can vary with the culture
-			// the process runs under.
-			return name.ToLower();
+			// ToLowerInvariant ignores the current culture, so the resulting names do not vary with
+			// the culture the process runs under.
+			return name.ToLowerInvariant();
 		}
 	}
 }
