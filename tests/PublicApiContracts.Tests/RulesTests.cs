@@ -141,6 +141,7 @@ namespace PublicApiContracts.Tests
             Assert.NotNull(new ChequeAdditionalInfo(false, null, null, "+79990001122"));
             Assert.NotNull(new InitiateCollectOrganizationLogsRequest("rms", new Guid[0], null, null, new DataType[0], 5));
             Assert.Equal(new[] { G }, new TerminalGroupsIsAliveRequest(G, null, new Guid[0]).OrganizationIds);
+            Assert.Equal(new[] { G }, new TerminalGroupsIsAliveRequest(G, new Guid[0], new Guid[0]).OrganizationIds);
             Assert.Equal(new[] { G }, new GetAllowedRestrictionsRequest(G, null, null, null, null, true, null, null, null).OrganizationIds);
             Assert.Equal(new[] { G }, new GetAllowedRestrictionsRequest(G, new Guid[0], null, null, null, true, null, null, null).OrganizationIds);
             Assert.Empty(new OrganizationsSettingsRequest(null, new[] { OrganizationSettingsType.VAT }).Parameters);

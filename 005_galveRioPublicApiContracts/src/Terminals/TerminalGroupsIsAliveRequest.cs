@@ -20,9 +20,9 @@ namespace galveRio.PublicApi.Contracts.Terminals
 			if (organizationId == null)
 				if (organizationIds == null || organizationIds.Length == 0)
 					throw new ArgumentException("At least one organization identifier is required.");
-			// A non-null array wins even if organizationId is also given. The single ID is never
+			// A non-empty array wins even if organizationId is also given. The single ID is never
 			// stored in OrganizationId, so that property stays null on requests built here.
-			OrganizationIds = organizationIds ?? new Guid[] {organizationId.Value};
+			OrganizationIds = organizationIds != null && organizationIds.Length > 0 ? organizationIds : new Guid[] {organizationId.Value};
 			// Terminal group IDs must be non-null; an empty array is accepted.
 			TerminalGroupIds = terminalGroupIds ?? throw new ArgumentNullException(nameof(terminalGroupIds));
 		}
