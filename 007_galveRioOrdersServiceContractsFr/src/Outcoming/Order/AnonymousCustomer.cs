@@ -15,9 +15,8 @@ namespace galveRio.OrdersService.Contracts.Front.Outcoming.Order
 		/// <param name="name">Name</param>
 		public AnonymousCustomer(string name)
 		{
-			// Name is required and checked for null, so a customer who left no name must be passed
-			// an explicit string rather than null.
-			Name = name ?? throw new ArgumentNullException(nameof(name));
+			// Name is required in the contract but may be null when the customer left no name.
+			Name = name;
 		}
 
 		/// <summary>
