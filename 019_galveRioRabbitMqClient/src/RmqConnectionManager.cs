@@ -21,7 +21,7 @@ namespace galveRio.RabbitMqClient
         private readonly ConnectionFactory connectionFactory;
         private readonly ILog log;
         private readonly string[] rmqNodes;
-        private bool isDisposing;
+        private volatile bool isDisposing;
         private bool isRestoreConnectionLoopRunning;
         /// <summary>
         /// Volatile because it is read without a lock while the restore loop and callers replace
@@ -173,6 +173,9 @@ namespace galveRio.RabbitMqClient
                 log.Info($"Wait for {delaySeconds} sec before trying to reconnect...");
                 Thread.Sleep(delaySeconds * 1000);
 
+                if (isDisposing)
+                    break;
+
                 if (delaySeconds < 16)
                     delaySeconds *= 2;
 
@@ -184,6 +187,12 @@ namespace galveRio.RabbitMqClient
                 catch (Exception exc)
                 {
                     log.Error("Failed to restore connection.", exc);
+                }
+
+                if (isDisposing)
+                {
+                    DisposeConnection();
+                    break;
                 }
 
                 if (IsOpen)
