@@ -123,6 +123,9 @@ namespace Front.WebDeliveryRestrictions.Tests
             ((Address)order.Address).House = "2";
             front.CheckWebDeliveryRestrictions(order);
             Assert.Equal(2, cloud.AllowedRequests.Count);
+            order.Latitude = 55.703;
+            front.CheckWebDeliveryRestrictions(order);
+            Assert.Equal(3, cloud.AllowedRequests.Count);
         }
 
         [Theory]

@@ -34,10 +34,9 @@ namespace Brarovo.Front.Api.WebDeliveryRestrictionsPlugin.Extensions
             {
                 if (request.DeliveryPoint.Coordinates != null)
                 {
-                    // Coordinates are rounded to two decimals, so nearby points share a cached
-                    // answer.
-                    stringBuilder.Append(request.DeliveryPoint.Coordinates.Latitude.ToString("F", CultureInfo.InvariantCulture));
-                    stringBuilder.Append(request.DeliveryPoint.Coordinates.Longitude.ToString("F", CultureInfo.InvariantCulture));
+                    // Coordinates keep their full precision, so nearby points get distinct keys.
+                    stringBuilder.Append(request.DeliveryPoint.Coordinates.Latitude.ToString(CultureInfo.InvariantCulture));
+                    stringBuilder.Append(request.DeliveryPoint.Coordinates.Longitude.ToString(CultureInfo.InvariantCulture));
                 }
 
                 if (request.DeliveryPoint.Address != null)
