@@ -209,7 +209,9 @@ namespace Brarovo.Front.Api.Coperto
 						// CurrentOrder is the baseline for the next OnUpdate comparison; without
 						// reloading it, the next event would compare against a stale snapshot and
 						// could fire the same guest or section change again.
-						Update(ref CurrentOrder); // КРИТИЧЕСКИ ВАЖНО обновлять заказ, если в нем что-то поменяли. Он "протухает". Именно на экране редактирования заказа официанткомпа это стулит. 
+						Update(ref currentOrder); // КРИТИЧЕСКИ ВАЖНО обновлять заказ, если в нем что-то поменяли. Он "протухает". Именно на экране редактирования заказа официанткомпа это стулит. 
+						if(CurrentOrder?.Id == orderEventArgs.Entity.Id)
+							CurrentOrder = currentOrder;
 					}
 					break;
 				default:
