@@ -242,6 +242,7 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
                 }
                 PluginContext.Log.Info($"SetQueuu for order {order.Number}, group {JsonConvert.SerializeObject(queue_group)}, queue {JsonConvert.SerializeObject(parallel_queue)}");
                 SetQueue(order.Id, new KitchenOrderAdditionalData() { group_code = queue_group.code, queue_code = parallel_queue.code });
+                storedKitchenOrderData = GetKitchenOrderData(order.Id);
             }
 
             var parentOrder = PluginContext.Operations.TryGetOrderById(order.BaseOrderId);
@@ -292,9 +293,9 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
                 item_states = kitchenOrder.Items.Select(it => new ItemStateDate()
                 {
                     id = it.Id,
-                    name = (it as IKitchenOrderProductItem).Product.Name,
+                    name = (it as IKitchenOrderProductItem)?.Product.Name,
                     productId = it is IKitchenOrderProductItem ? (it as IKitchenOrderProductItem).Product.Id : Guid.Empty,
-                    productQty = (it as IKitchenOrderProductItem).Amount,
+                    productQty = (it as IKitchenOrderProductItem)?.Amount ?? 0,
                     states = new List<StateHistory>()
                     {
                         new StateHistory()
@@ -361,6 +362,7 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
                         // its current processing status.
                         isEmptyOrder = ResolveActions(actions, terminal, terminalCode, isEmptyOrder, item, item.Deleted == true ? kitchenOrderData.deleted_items?.FirstOrDefault(a => a.id == item.Id)?.state : null, state, order);
 
+                        if (item is IKitchenOrderProductItem)
                         foreach (var mod in ((item as IKitchenOrderProductItem).Modifiers).Where(a => a.IsSeparate))
                         {
                             isEmptyOrder = ResolveActions(actions, terminal, terminalCode, isEmptyOrder, mod, mod.Deleted == true ? kitchenOrderData.deleted_items?.FirstOrDefault(a => a.id == mod.Id)?.state : null, state, order);
@@ -400,6 +402,7 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
                     actions = (actions.ContainsKey(item.Id) ? actions[item.Id] : new List<KVSAction>()).ToList()
                 });
 
+                if (item is IKitchenOrderProductItem)
                 foreach (var mod in ((item as IKitchenOrderProductItem).Modifiers).Where(a => a.IsSeparate))
                 {
                     itemData.Add(new KitchenOrderItemData()
@@ -561,7 +564,8 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
                     // throws.
                     if (terminal.printingStatus == PrintingStatus.specification_grill)
                     {
-                        if (IsItemPrintedOnTerminal(terminal, kitchenOrder.Items.FirstOrDefault(a => a.Id == item.id)))
+                        var cookingItem = kitchenOrder.Items.FirstOrDefault(a => a.Id == item.id);
+                        if (cookingItem == null || IsItemPrintedOnTerminal(terminal, cookingItem))
                         {
                             continue;
                         }
