@@ -98,7 +98,7 @@ namespace Front.KDSBalancer.Tests
         };
 
         /// <summary>An order of the given sum with a kitchen order of the dish (one Idle item unless items are given).</summary>
-        public KitchenOrder Send(string origin = "POS", decimal sum = 100m, Guid? group = null, params KitchenOrderProductItem[] items)
+        public KitchenOrder Send(string origin = "POS", decimal sum = 100m, Guid? group = null, params IKitchenOrderCookingItem[] items)
         {
             var order = Front.AddOrder(new Order(new OrderProductItem(Dish, sum)));
             return Front.AddKitchenOrder(new KitchenOrder

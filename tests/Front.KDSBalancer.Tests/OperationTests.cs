@@ -122,6 +122,33 @@ namespace Front.KDSBalancer.Tests
             }
         }
 
+        /// <summary>A dish of a kitchen order that is no product item, such as a compound dish.</summary>
+        private sealed class CompoundItem : IKitchenOrderCookingItem
+        {
+            public Guid Id { get; } = Guid.NewGuid();
+            public bool Deleted => false;
+            public KitchenOrderItemProcessingStatus ProcessingStatus => KitchenOrderItemProcessingStatus.Idle;
+            public IKitchen Kitchen { get; set; }
+        }
+
+        [Fact]
+        public void Bump_OfAnOrderWithANonProductItem_IsBalancedAndBumped()
+        {
+            using (var f = new KdsFront())
+            {
+                f.CloudConfig.terminals = new List<Terminal> { f.Terminal("K1", BumpToCompleted) };
+                f.Start();
+                var dish = f.Item();
+                var compound = new CompoundItem { Kitchen = f.Kitchen };
+                var order = f.Send(items: new IKitchenOrderCookingItem[] { dish, compound });
+                KdsFront.Until(() => f.Data(order.Id)?.items?.Count > 0);
+                Assert.Equal(new[] { dish.Id, compound.Id }, f.Data(order.Id).items.Select(i => i.id));
+
+                Assert.Equal("{\"error\":false}", f.Call("Bump", new { terminal = "K1", orderId = order.Id }));
+                KdsFront.Until(() => f.Status(order.Id) == KitchenOrderItemProcessingStatus.Completed && f.Data(order.Id).state == 3);
+            }
+        }
+
         [Fact]
         public void Bump_WithBumpAllMultiOrders_BumpsEveryOrderOfTheGroup()
         {

@@ -175,7 +175,7 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 							}
 							// Only separate modifiers have their own processing status, so only
 							// those are served here.
-							foreach (var mod in (item as IKitchenOrderProductItem).Modifiers)
+							foreach (var mod in (item as IKitchenOrderProductItem)?.Modifiers ?? Enumerable.Empty<IKitchenOrderModifierItem>())
 							{
 								if (mod.IsSeparate)
 								{
@@ -264,7 +264,12 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 				// The list is snapshotted with ToList because
 				// KitchenOrderChanged(EntityChangedEventArgs) keeps adding ids from the
 				// notification thread while this loop runs.
-				foreach (var orderId in kitchen_order_changed.ToList().Distinct())
+				List<Guid> pending;
+				lock (kitchen_order_changed)
+				{
+					pending = kitchen_order_changed.ToList();
+				}
+				foreach (var orderId in pending.Distinct())
 				{
 					// Each order is rebalanced on its own task so one slow or failing order does
 					// not hold up the one-second timer tick.
@@ -290,7 +295,10 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 					// The id is removed right after its handler task starts, so repeated
 					// notifications for one order within the same second are handled once on the
 					// next tick.
-					kitchen_order_changed.RemoveAll(a => a == orderId);
+					lock (kitchen_order_changed)
+					{
+						kitchen_order_changed.RemoveAll(a => a == orderId);
+					}
 				}
 			}
 			catch (Exception ex)
@@ -426,7 +434,7 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 								Bump(new Request() { orderId = base_order, terminal = request.terminal });
 							});
 
-							foreach (var id in GetChildOrders(base_order))
+							foreach (var id in GetChildOrders(base_order).Where(a => a != request.orderId))
 							{
 								PluginContext.Log.Info("bumpAllMultiOrders children: " + id.ToString());
 								var child_result = Bump(new Request() { orderId = id, terminal = request.terminal }, true);
@@ -630,9 +638,9 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 		{
 			PluginContext.Log.InfoFormat($"Change item status {orderId} item: {itemId} state: {state} terminal {terminal}");
 			var item = kitchen_order.Items.FirstOrDefault(a => a.Id == itemId);
-			// A product item may have no modifiers; the null-conditional yields null for
-			// non-product items, and the a != null filter skips them.
-			var moditem = PluginContext.Operations.GetKitchenOrderById(orderId).Items.SelectMany(a => (a as IKitchenOrderProductItem)?.Modifiers).FirstOrDefault(a => a != null && a.Id == itemId);
+			// A product item may have no modifiers; non-product items contribute an empty
+			// list, and the a != null filter skips null modifiers.
+			var moditem = PluginContext.Operations.GetKitchenOrderById(orderId).Items.SelectMany(a => (a as IKitchenOrderProductItem)?.Modifiers ?? Enumerable.Empty<IKitchenOrderModifierItem>()).FirstOrDefault(a => a != null && a.Id == itemId);
 			if (item != null)
 			{
 				if (state == -1)
@@ -662,9 +670,9 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 						statedata.item_states.Add(new ItemStateDate()
 						{
 							id = itemId,
-							name = (item as IKitchenOrderProductItem).Product.Name,
-							productId = (item as IKitchenOrderProductItem).Product.Id,
-							productQty = (item as IKitchenOrderProductItem).Amount,
+							name = (item as IKitchenOrderProductItem)?.Product.Name,
+							productId = (item as IKitchenOrderProductItem)?.Product.Id ?? Guid.Empty,
+							productQty = (item as IKitchenOrderProductItem)?.Amount ?? 0,
 							states = new List<StateHistory>()
 						});
 						state_data = statedata.item_states.FirstOrDefault(a => a.id == itemId);
@@ -697,9 +705,9 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 						{
 							id = itemId,
 							states = new List<StateHistory>(),
-							name = (item as IKitchenOrderProductItem).Product.Name,
-							productId = (item as IKitchenOrderProductItem).Product.Id,
-							productQty = (item as IKitchenOrderProductItem).Amount
+							name = (item as IKitchenOrderProductItem)?.Product.Name,
+							productId = (item as IKitchenOrderProductItem)?.Product.Id ?? Guid.Empty,
+							productQty = (item as IKitchenOrderProductItem)?.Amount ?? 0
 						});
 						state_data = statedata.item_states.FirstOrDefault(a => a.id == itemId);
 					}
@@ -825,7 +833,7 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 		{
 			PluginContext.Log.InfoFormat($"Change item status (old) {orderId} item: {itemId} state: {state} terminal {terminal}");
 			var item = kitchen_order.Items.FirstOrDefault(a => a.Id == itemId);
-			var moditem = PluginContext.Operations.GetKitchenOrderById(orderId).Items.SelectMany(a => (a as IKitchenOrderProductItem)?.Modifiers).FirstOrDefault(a => a != null && a.Id == itemId);
+			var moditem = PluginContext.Operations.GetKitchenOrderById(orderId).Items.SelectMany(a => (a as IKitchenOrderProductItem)?.Modifiers ?? Enumerable.Empty<IKitchenOrderModifierItem>()).FirstOrDefault(a => a != null && a.Id == itemId);
 			if (item != null)
 			{
 				PluginContext.Log.Info("Item: " + (item as IOrderProductItem)?.Product?.Name + ", deleted: " + item.Deleted);
@@ -842,9 +850,9 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 						statedata.item_states.Add(new ItemStateDate()
 						{
 							id = itemId,
-							name = (item as IKitchenOrderProductItem).Product.Name,
-							productId = (item as IKitchenOrderProductItem).Product.Id,
-							productQty = (item as IKitchenOrderProductItem).Amount,
+							name = (item as IKitchenOrderProductItem)?.Product.Name,
+							productId = (item as IKitchenOrderProductItem)?.Product.Id ?? Guid.Empty,
+							productQty = (item as IKitchenOrderProductItem)?.Amount ?? 0,
 							states = new List<StateHistory>()
 						});
 						state_data = statedata.item_states.FirstOrDefault(a => a.id == itemId);
@@ -875,9 +883,9 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 						{
 							id = itemId,
 							states = new List<StateHistory>(),
-							name = (item as IKitchenOrderProductItem).Product.Name,
-							productId = (item as IKitchenOrderProductItem).Product.Id,
-							productQty = (item as IKitchenOrderProductItem).Amount
+							name = (item as IKitchenOrderProductItem)?.Product.Name,
+							productId = (item as IKitchenOrderProductItem)?.Product.Id ?? Guid.Empty,
+							productQty = (item as IKitchenOrderProductItem)?.Amount ?? 0
 						});
 						state_data = statedata.item_states.FirstOrDefault(a => a.id == itemId);
 					}
@@ -1002,7 +1010,7 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 									PluginContext.Operations.ChangeKitchenOrderItemsProcessingStatus(PluginContext.Operations.GetKitchenOrderById(order.Id), new List<IKitchenOrderCookingItem>() { item }, new List<IKitchenOrderModifierItem>(), KitchenOrderItemProcessingStatus.Served);
 								}
 							}
-							foreach (var mod in (item as IKitchenOrderProductItem).Modifiers)
+							foreach (var mod in (item as IKitchenOrderProductItem)?.Modifiers ?? Enumerable.Empty<IKitchenOrderModifierItem>())
 							{
 								if (mod.IsSeparate)
 								{
@@ -1511,7 +1519,10 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 			PluginContext.Log.Info("Kitchen order changed: " + ctx.Entity.Number.ToString());
 			// Changes are only queued here; the one-second timer in callback does the actual
 			// balancing, which collapses bursts of notifications for the same order.
-			kitchen_order_changed.Add(ctx.Entity.Id);
+			lock (kitchen_order_changed)
+			{
+				kitchen_order_changed.Add(ctx.Entity.Id);
+			}
 		}
 
 		public void KitchenOrderChanged(IKitchenOrder order)
