@@ -140,7 +140,7 @@ namespace galveRio.Service.Middlewares
         {
             // Paths containing "/api/" in any case are tagged "trnHttp"; all others
             // "undefinedHttp".
-            if (httpRequestPath.ToLower().Contains("/api/"))
+            if (httpRequestPath.ToLowerInvariant().Contains("/api/"))
             {
                 return "trnHttp";
             }

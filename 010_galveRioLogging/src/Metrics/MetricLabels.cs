@@ -71,7 +71,7 @@ namespace galveRio.Logging.Metrics
         /// </summary>
         public static string NormalizeUri(string uri)
         {
-            return (uri ?? string.Empty).ToLower()
+            return (uri ?? string.Empty).ToLowerInvariant()
                                         .Trim('/');
         }
 
