@@ -1469,9 +1469,9 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 			PluginContext.Log.Info("Checkprinting on bump: " + request.terminal);
 			var trm = Config.Instance.terminals.FirstOrDefault(a => a.code == request.terminal);
 
-			// Reprinting after a bump happens only for terminals with printingStatus 2, and never
+			// Reprinting after a bump happens only for pick-list terminals, and never
 			// for deleted orders.
-			if (trm?.printingStatus == 2)
+			if (trm?.printingStatus == PrintingStatus.pick_list)
 			{
 				var kitchen_order = PluginContext.Operations.GetKitchenOrderById(request.orderId);
 				var base_order = PluginContext.Operations.TryGetOrderById(kitchen_order.BaseOrderId);
