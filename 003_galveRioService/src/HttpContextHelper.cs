@@ -50,7 +50,7 @@ namespace galveRio.Service
         {
             // A 204 response has no body, so nothing is captured before or after the pipeline
             // runs.
-            if (context.Response.StatusCode == 204)
+            if (context.Response.StatusCode == StatusCodes.Status204NoContent)
             {
                 return null;
             }
@@ -63,7 +63,7 @@ namespace galveRio.Service
                 {
                     await next(context);
 
-                    if (context.Response.StatusCode == 204)
+                    if (context.Response.StatusCode == StatusCodes.Status204NoContent)
                     {
                         // Returns from a 204 without copying the buffer to the original stream and
                         // without restoring Response.Body.
