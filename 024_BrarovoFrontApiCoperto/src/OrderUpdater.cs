@@ -172,13 +172,11 @@ namespace Brarovo.Front.Api.Coperto
 								Guid newTableId = orderEventArgs.Entity.Tables[0].Id;
 								Guid? newSectionId = ConfigService.Config.HostSections.SingleOrDefault(s => s.Tables.Select(t => t.Id).Contains(newTableId))?.Id;
 
-								// The default table id is compared with table ids here, despite
-								// the variable's name.
-								Guid? configSectionId = ConfigService.Config.DefaultTable?.Id;
+								Guid? defaultTableId = ConfigService.Config.DefaultTable?.Id;
 								// A table move triggers a reselection only when it crosses into or
 								// out of the pickup table, or between sections; a move within the
 								// same section is ignored.
-								if(prevTableId != newTableId && (prevTableId == configSectionId || newTableId == configSectionId || prevSectionId != newSectionId))
+								if(prevTableId != newTableId && (prevTableId == defaultTableId || newTableId == defaultTableId || prevSectionId != newSectionId))
 									mode = CopertoEditMode.OrderSectionChanging;
 							}
 						}
