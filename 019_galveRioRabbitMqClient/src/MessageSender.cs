@@ -76,7 +76,7 @@ namespace galveRio.RabbitMqClient
 
             // Defaults to 60000 ms; the same value sets the queue's idle expiry, the message
             // expiration and each barrier wait.
-            var expiredTimeoutInMs = expiredTimeout ?? 60000;
+            var expiredTimeoutInMs = expiredTimeout ?? TransportConstants.RabbitMq.DefaultExpiration;
             queueManager.CreateTemporaryQueueIfNotExists(responseQueue, expiredTimeoutInMs);
 
             // Two participants meet here: the caller after publishing and the reply callback after
