@@ -148,8 +148,8 @@ namespace galveRio.Service
         public static string GetFirstHeaderValue(this HttpContext context, string headerName)
         {
             // A missing header yields an empty value, so this returns null.
-            context.Request.Headers.TryGetValue(headerName, out var timeOutHeader);
-            return timeOutHeader.FirstOrDefault();
+            context.Request.Headers.TryGetValue(headerName, out var headerValues);
+            return headerValues.FirstOrDefault();
         }
 
         public static void TryNormalizeTimeoutHeader(this HttpContext context)

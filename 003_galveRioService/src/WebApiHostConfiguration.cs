@@ -115,9 +115,8 @@ namespace galveRio.Service
 
             var regex = new Regex(@"^\w+:+/+.*:(?<port>\d+)");
             var match = regex.Match(url);
-            var mach = match.Success ? match.Result("${port}") : null;
-            var port = string.IsNullOrEmpty(mach) ? default(int?) : int.Parse(mach);
-            return port;
+            var portText = match.Success ? match.Result("${port}") : null;
+            return string.IsNullOrEmpty(portText) ? default(int?) : int.Parse(portText);
         }
     }
 }

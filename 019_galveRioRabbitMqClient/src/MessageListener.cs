@@ -145,8 +145,8 @@ namespace galveRio.RabbitMqClient
 
                 // When parsing fails and checks are off, correlationId stays Guid.Empty and is
                 // still used in logs.
-                var success = Guid.TryParse(e.BasicProperties.CorrelationId, out var correlationId);
-                if (propertiesIsRequired && !success)
+                var hasCorrelationId = Guid.TryParse(e.BasicProperties.CorrelationId, out var correlationId);
+                if (propertiesIsRequired && !hasCorrelationId)
                 {
                     Reject("RabbitMq message's CorrelationId is not defined.",
                            e.DeliveryTag,
@@ -166,7 +166,7 @@ namespace galveRio.RabbitMqClient
 
                 // Expiration is a string in AMQP; a missing or non-numeric value gives a null
                 // timeout.
-                int? timeout = int.TryParse(e.BasicProperties.Expiration, out var timeoutValue) ? (int?) timeoutValue : null;
+                int? timeout = int.TryParse(e.BasicProperties.Expiration, out var timeoutValue) ? timeoutValue : null;
 
                 EventLogger eventLogger;
                 try

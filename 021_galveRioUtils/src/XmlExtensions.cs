@@ -9,19 +9,19 @@ namespace galveRio.Utils
         public static string ToXml<T>(this T value)
         {
             // Uses the runtime type so derived members are written too; value must not be null.
-            var sr = new XmlSerializer(value.GetType());
+            var serializer = new XmlSerializer(value.GetType());
 
-            using (var sww = new StringWriter())
+            using (var stringWriter = new StringWriter())
             {
                 // Compact output with no indentation and no XML declaration.
-                using (var writer = XmlWriter.Create(sww, new XmlWriterSettings
+                using (var writer = XmlWriter.Create(stringWriter, new XmlWriterSettings
                 {
                     Indent = false,
                     OmitXmlDeclaration = true,
                 }))
                 {
-                    sr.Serialize(writer, value);
-                    return sww.ToString();
+                    serializer.Serialize(writer, value);
+                    return stringWriter.ToString();
                 }
             }
         }

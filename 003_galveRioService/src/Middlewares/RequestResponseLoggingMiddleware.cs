@@ -118,8 +118,8 @@ namespace galveRio.Service.Middlewares
 
             if (exc is TransportException)
             {
-                var serverExceptionTypeName = exc.GetType();
-                var serverExceptionTypeFullName = serverExceptionTypeName.FullName + ", " + serverExceptionTypeName.Assembly.GetName().Name;
+                var serverExceptionType = exc.GetType();
+                var serverExceptionTypeFullName = serverExceptionType.FullName + ", " + serverExceptionType.Assembly.GetName().Name;
                 httpContext.Response.Headers.Add("TrnExceptionType", serverExceptionTypeFullName);
 
                 await httpContext.Response.WriteAsync(exc.ToJson());
