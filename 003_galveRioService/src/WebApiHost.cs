@@ -59,15 +59,13 @@ namespace galveRio.Service
                     configuration.GetValue<string>(Constants.AppSettings.PublicServiceAddress)
                 }.Where(x => x != null).ToArray();
 
-            var webHost = new WebHostBuilder()
+            return new WebHostBuilder()
                 .UseContentRoot(currDirectory)
                 .UseConfiguration(configuration)
                 .UseKestrel()
                 .UseUrls(addressesArr)
                 .UseStartup<T>()
                 .Build();
-
-            return webHost;
         }
     }
 }

@@ -23,14 +23,13 @@ namespace galveRio.Service.Controllers
         {
             // Every registered action is listed except this controller's own, as
             // "/api/{controller}/{action}" sorted by ordinal default ordering.
-            var res = provider
+            return provider
                 .ActionDescriptors
                 .Items
                 .Where(x => x.RouteValues["controller"] + "Controller" != GetType().Name)
                 .Select(x => $"/api/{x.RouteValues["controller"]}/{x.RouteValues["action"]}")
-                .OrderBy(x => x);
-
-            return res.ToArray();
+                .OrderBy(x => x)
+                .ToArray();
         }
     }
 }
