@@ -147,12 +147,12 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
                 }
                 // The queue name comes from the configuration through the group and queue codes;
                 // it stays null if either code is unknown.
-                string queue = Config.Instance.queueGroups.FirstOrDefault(a => a.code == data.group_code)?.queues.FirstOrDefault(a => a.code == data.queue_code)?.name;
+                string queueName = Config.Instance.queueGroups.FirstOrDefault(a => a.code == data.group_code)?.queues.FirstOrDefault(a => a.code == data.queue_code)?.name;
 
                 if (terminal.printingStatus == PrintingStatus.pick_list)
                 {
                     PluginContext.Log.Info("OrderSection: " + kitchenOrder.Table?.RestaurantSection?.Name);
-                    var pickListDocument = PrintDocumentGenerator.GeneratePickListDocument(kitchenOrder, productTagGroup, queue);
+                    var pickListDocument = PrintDocumentGenerator.GeneratePickListDocument(kitchenOrder, productTagGroup, queueName);
                     PluginContext.Log.Info($"Printing pick list on terminal {terminal.code} for order {kitchenOrder.Number}: " + JsonConvert.SerializeObject(pickListDocument));
                     PluginContext.Operations.Print(printer, pickListDocument);
                 }
@@ -164,7 +164,7 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
                 {
                     foreach (var documentItem in PrintDocumentGenerator.GenerateSpecGrillDocument(kitchenOrder,
                         productTagGroup, productTagGroupPrintGrillSlip,
-                        ktNumber, queue))
+                        ktNumber, queueName))
                     {
                         var document = documentItem.Item1;
                         var item = documentItem.Item2;
@@ -938,18 +938,18 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
             // A group whose sources list the order origin is tried first; a group with an empty
             // sources list serves as the fallback for any origin. A group qualifies only if at
             // least one active queue has no restricted production place used by the order.
-            var groups = Config.Instance.queueGroups.FirstOrDefault(a => a.sources.Contains(source) && a.queues.Any(b => b.isActive && b.restrictedProductionPlaces.Intersect(places).Count() == 0)) ?? Config.Instance.queueGroups.FirstOrDefault(a=> a.sources.Count == 0 && a.queues.Any(b => b.isActive && b.restrictedProductionPlaces.Intersect(places).Count() == 0));
-            PluginContext.Log.Info($"Find groups: {JsonConvert.SerializeObject(groups)}");
+            var queueGroup = Config.Instance.queueGroups.FirstOrDefault(a => a.sources.Contains(source) && a.queues.Any(b => b.isActive && b.restrictedProductionPlaces.Intersect(places).Count() == 0)) ?? Config.Instance.queueGroups.FirstOrDefault(a=> a.sources.Count == 0 && a.queues.Any(b => b.isActive && b.restrictedProductionPlaces.Intersect(places).Count() == 0));
+            PluginContext.Log.Info($"Find groups: {JsonConvert.SerializeObject(queueGroup)}");
 
             // Picks the active, unrestricted queue with the fewest counted orders; ties go to the
             // lowest code. Example: counts {1:3, 2:1, 3:1} give queue 2. A queue with no entry in
             // the counts is treated as 0, so an idle queue wins over any busy one.
-            var queueGroup = (groups?.queues?.Where(a => a.isActive && a.restrictedProductionPlaces?.Intersect(places).Count() == 0).Select(a => (a, queue_count.ContainsKey(a.code) ? queue_count[a.code] : 0)).OrderBy(a => a.Item2).ThenBy(a => a.a.code));
-            PluginContext.Log.Info($"Queues for order {order.Number}: {JsonConvert.SerializeObject(queueGroup)}");
+            var candidateQueues = (queueGroup?.queues?.Where(a => a.isActive && a.restrictedProductionPlaces?.Intersect(places).Count() == 0).Select(a => (a, queue_count.ContainsKey(a.code) ? queue_count[a.code] : 0)).OrderBy(a => a.Item2).ThenBy(a => a.a.code));
+            PluginContext.Log.Info($"Queues for order {order.Number}: {JsonConvert.SerializeObject(candidateQueues)}");
             // FirstOrDefault on an empty sequence of tuples yields a default tuple whose queue is
             // null, so no match comes back as a null queue rather than an exception.
-            var queue = queueGroup?.FirstOrDefault().a;
-            return (groups, queue);
+            var queue = candidateQueues?.FirstOrDefault().a;
+            return (queueGroup, queue);
 
         }
         /// <summary>

@@ -1212,11 +1212,11 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 
 		private void ChangeTerminal((IViewManager, IReceiptPrinter) ctx)
 		{
-			var name = ctx.Item1.ShowKeyboard("Введите код терминала", "", true, int.MaxValue, false, false, null, null);
+			var terminalCode = ctx.Item1.ShowKeyboard("Введите код терминала", "", true, int.MaxValue, false, false, null, null);
 			var activate = ctx.Item1.ShowYesNoPopup("Тык", "ДА - включить, Нет - выключить", null, null);
 
 			// The count argument passed here is not used by ChangeTerminalStatus.
-			ChangeTerminalStatus((JsonConvert.SerializeObject(new { code = name, active = activate }), "", 1, Guid.Empty));
+			ChangeTerminalStatus((JsonConvert.SerializeObject(new { code = terminalCode, active = activate }), "", 1, Guid.Empty));
 		}
 
 		private string ChangeTerminalStatus((string, string, int, Guid) ctx)
@@ -1266,12 +1266,12 @@ namespace Brarovo.Front.Api.KDSBalancerPlugin
 			// together with it.
 			if (terminal.changeQueueStatus)
 			{
-				foreach (var queue in terminal.ordersPredicate.showQueueCodes)
+				foreach (var queueCode in terminal.ordersPredicate.showQueueCodes)
 				{
-					var q = Config.Instance.queueGroups.SelectMany(a => a.queues).FirstOrDefault(a => a.code == queue);
-					if (q != null)
+					var queue = Config.Instance.queueGroups.SelectMany(a => a.queues).FirstOrDefault(a => a.code == queueCode);
+					if (queue != null)
 					{
-						q.isActive = request.active;
+						queue.isActive = request.active;
 					}
 				}
 			}
