@@ -104,13 +104,13 @@ namespace Brarovo.Front.Api.Coperto
         }
         void FillCachedSections()
         {
-            var g = PluginContext.Operations.GetHostTerminalsGroup();
-            HostSections = PluginContext.Operations.GetTerminalsGroupRestaurantSections(g);
-            DefaultTable = g.DefaultTable;
+            var terminalsGroup = PluginContext.Operations.GetHostTerminalsGroup();
+            HostSections = PluginContext.Operations.GetTerminalsGroupRestaurantSections(terminalsGroup);
+            DefaultTable = terminalsGroup.DefaultTable;
             // A missing default table is only logged, and DefaultTable stays null.
             if (DefaultTable == null)
             {
-                PluginContext.Log.Warn($"Default table is not specified for group “{g.Name}”.");
+                PluginContext.Log.Warn($"Default table is not specified for group “{terminalsGroup.Name}”.");
                 return;
             }
             PluginContext.Log.Info($"Default table: {DefaultTable.Number} (“{DefaultTable.Name}”)");

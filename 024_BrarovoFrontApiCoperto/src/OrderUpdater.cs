@@ -297,13 +297,13 @@ namespace Brarovo.Front.Api.Coperto
 				: ParentToChildOrdersCache.TryGetValue(order.Id, out List<Guid> childOrderIds)
 					? new HashSet<Guid>(childOrderIds)
 					: new HashSet<Guid> { order.Id };
-			IOrder[] otherOrders = PluginContext.Operations.GetOrders(false, true)
+			IOrder[] chainOrders = PluginContext.Operations.GetOrders(false, true)
 				.Where(x => orderIdsInChain.Contains(x.Id))
 				.ToArray();
 
 			// Copertos are summed across every order in the chain, so guests and cover items are
 			// balanced for the group as a whole, not per order.
-			var orderCopertosGrouped = otherOrders.SelectMany(x => x.GetCopertoProductItems(configCopertos)).ToArray()
+			var orderCopertosGrouped = chainOrders.SelectMany(x => x.GetCopertoProductItems(configCopertos)).ToArray()
 				.GroupBy(item => item.Product)
 				.Select(items => (Coperto: items.Key, Amount: items.Sum(i => i.Amount), OrderItems: items.ToList()))
 				.ToArray();
@@ -325,7 +325,7 @@ namespace Brarovo.Front.Api.Coperto
 				return;
 			}
 
-			int totalEstimatedGuestsCount = otherOrders.Sum(x => x.EstimatedGuestsCount);
+			int totalEstimatedGuestsCount = chainOrders.Sum(x => x.EstimatedGuestsCount);
 			int totalOrderCopertosCount = (int)orderCopertosGrouped.Sum(group => group.Amount);
 
 			// For automatic guest and creation events, an already balanced order needs no popup.
@@ -342,7 +342,7 @@ namespace Brarovo.Front.Api.Coperto
 
 			// Orders taking part in a table merge, as a member or as the group head, are never
 			// edited.
-			if(order.GroupOrderId.HasValue || otherOrders.Any(x => x.GroupOrderId == order.Id)) // Нельзя менять копертное блюдо для объединяемых столов
+			if(order.GroupOrderId.HasValue || chainOrders.Any(x => x.GroupOrderId == order.Id)) // Нельзя менять копертное блюдо для объединяемых столов
 				return;
 
 			if(configCopertosViaPriceList.Count == 0 && orderCopertosGrouped.Length == 0)
@@ -383,7 +383,7 @@ namespace Brarovo.Front.Api.Coperto
 
 			// The selection holds totals for the whole chain; this order's share is what the other orders of the
 			// chain do not already hold of each product.
-			selectedCopertos = selectedCopertos.Select(s => (s.Item1, Math.Max(0, s.Item2 - (int)otherOrders.Where(x => x.Id != order.Id).SelectMany(x => x.GetCopertoProductItems(configCopertos)).Where(item => item.Product.Id == s.Item1.Id).Sum(item => item.Amount)))).ToList();
+			selectedCopertos = selectedCopertos.Select(s => (s.Item1, Math.Max(0, s.Item2 - (int)chainOrders.Where(x => x.Id != order.Id).SelectMany(x => x.GetCopertoProductItems(configCopertos)).Where(item => item.Product.Id == s.Item1.Id).Sum(item => item.Amount)))).ToList();
 
 			try
 			{
@@ -615,7 +615,7 @@ namespace Brarovo.Front.Api.Coperto
 		{
 			// Only guests with no cover left receive one. Ordered by Rank and pushed onto a stack,
 			// they pop from the highest Rank down.
-			var guestsRandomized = new Stack<IOrderGuestItem>(order.Guests.Except(guestToCopertoCount.Where(kvp => kvp.Value > decimal.Zero).Select(kvp => kvp.Key)).OrderBy(guest => guest.Rank));
+			var guestsWithoutCoperto = new Stack<IOrderGuestItem>(order.Guests.Except(guestToCopertoCount.Where(kvp => kvp.Value > decimal.Zero).Select(kvp => kvp.Key)).OrderBy(guest => guest.Rank));
 			// Going backwards, the last selected coperto is served first when covers are handed
 			// out to guests.
 			for(int i = selectedCopertosToOrderCopertos.Count - 1; i >= 0; i--)
@@ -627,18 +627,18 @@ namespace Brarovo.Front.Api.Coperto
 				decimal amountDiff = selectedCoperto.count - orderCopertosGroup.amount;
 
 				// добавляем недостающие копертные блюда. Сначала добавляем по одному копертному блюду гостям без копертов
-				INewOrderProductItemStub deserterCopertoToDecrease = null;
+				INewOrderProductItemStub firstGuestAddedCoperto = null;
 				// Each coverless guest gets one cover until the shortfall is used up or no such
 				// guests are left.
-				while(amountDiff > decimal.Zero && guestsRandomized.Count > 0)
+				while(amountDiff > decimal.Zero && guestsWithoutCoperto.Count > 0)
 				{
-					IOrderGuestItem randomizedGuest = guestsRandomized.Pop();
+					IOrderGuestItem guestWithoutCoperto = guestsWithoutCoperto.Pop();
 					--amountDiff; // важно вычесть 1, т.к. копертное блюдо добавлено в следующей строчке
-					INewOrderProductItemStub addedCoperto = editSession.AddOrderProductItem(decimal.One, selectedCoperto.Item1, order, randomizedGuest, null, OrderItemCourse.DefaultForOrderItem);
+					INewOrderProductItemStub addedCoperto = editSession.AddOrderProductItem(decimal.One, selectedCoperto.Item1, order, guestWithoutCoperto, null, OrderItemCourse.DefaultForOrderItem);
 					// The item just added for the first guest is remembered, so any remainder can
 					// be folded into it instead of creating a second line.
-					if(randomizedGuest == order.Guests.First())
-						deserterCopertoToDecrease = addedCoperto;
+					if(guestWithoutCoperto == order.Guests.First())
+						firstGuestAddedCoperto = addedCoperto;
 				}
 
 				// теперь пытаемся распихать в неснятые позиции
@@ -651,11 +651,11 @@ namespace Brarovo.Front.Api.Coperto
 					{
 						editSession.ChangeOrderCookingItemAmount(copertoNotBilled.Amount + amountDiff, copertoNotBilled, order);
 					}
-					else if(deserterCopertoToDecrease != null)
+					else if(firstGuestAddedCoperto != null)
 					{
 						// The new item started at 1, so its amount becomes 1 plus the remainder,
 						// e.g. 1 + 2 = 3.
-						editSession.ChangeOrderCookingItemAmount(decimal.One + amountDiff, deserterCopertoToDecrease, order);
+						editSession.ChangeOrderCookingItemAmount(decimal.One + amountDiff, firstGuestAddedCoperto, order);
 					}
 					else
 					{
@@ -819,10 +819,9 @@ namespace Brarovo.Front.Api.Coperto
 			if(orderSection == null) // не нашли секцию для заказа
 				return configCopertos;
 
-			IList<IProduct> productsViaPriceList = configCopertos
+			return configCopertos
 				.Where(p => PluginContext.Operations.GetIncludedInMenuSectionsByProduct(p).Select(s => s.Id).Contains(orderSection.Id)) // смотрим копертные блюда с учетом прайс-листов
 				.ToList();
-			return productsViaPriceList;
 		}
 	}
 }
