@@ -47,13 +47,13 @@ namespace Brarovo.Front.Api.WebDeliveryRestrictionsPlugin.Extensions
 
             // Only product items are matched; items of other kinds stay in the sum. Example: order
             // total 1500 with a 200 delivery item and a 100 auto-added item gives 1200.
-            var unblockedAmount = deliveryOrder.Items
+            var excludedAmount = deliveryOrder.Items
                 .OfType<IOrderProductItem>()
                 .Where(item => autoAdditionProductIds.Contains(item.Product.Id) ||
                                item.Product.Id == deliveryServiceProductId)
                 .Sum(item => item.ResultSum);
 
-            return deliveryOrder.ResultSum - unblockedAmount;
+            return deliveryOrder.ResultSum - excludedAmount;
         }
     }
 }

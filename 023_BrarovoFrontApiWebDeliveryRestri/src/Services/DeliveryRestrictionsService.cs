@@ -189,18 +189,18 @@ namespace Brarovo.Front.Api.WebDeliveryRestrictionsPlugin.Services
             // coordinates, which are sent only when both latitude and longitude are set.
             if (!deliveryOrder.IsSelfService())
             {
-                var origin = deliveryOrder.Address;
-                var street = origin.Street;
+                var address = deliveryOrder.Address;
+                var street = address.Street;
 
                 var deliveryAddress = new DeliveryAddress(
                     street?.City.Name,
                     street?.Id,
                     street?.Name,
-                    origin.House,
-                    origin.Building,
-                    origin.Index,
-                    origin.Line1,
-                    origin.Entrance
+                    address.House,
+                    address.Building,
+                    address.Index,
+                    address.Line1,
+                    address.Entrance
                     );
 
                 deliveryPoint = new DeliveryPoint(coordinates, deliveryAddress);
