@@ -73,12 +73,14 @@ namespace galveRio.RabbitMqClient
 
             // A new connection invalidates the old channel, so the consumer is torn down and set
             // up again on the fresh connection.
-            connectionManager.OnConnectionRecreated += () =>
-            {
-                if (!Listening) return;
-                StopListening();
-                StartListening();
-            };
+            connectionManager.OnConnectionRecreated += RestartListening;
+        }
+
+        protected void RestartListening()
+        {
+            if (!Listening) return;
+            StopListening();
+            StartListening();
         }
 
         /// <summary>
@@ -393,6 +395,7 @@ namespace galveRio.RabbitMqClient
         /// </summary>
         public virtual void Dispose()
         {
+            ConnectionManager.OnConnectionRecreated -= RestartListening;
             StopListening();
 
             ReceiveChannel?.Dispose();

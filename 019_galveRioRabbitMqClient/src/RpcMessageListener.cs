@@ -75,6 +75,7 @@ namespace galveRio.RabbitMqClient
         /// </summary>
         public override void Dispose()
         {
+            ConnectionManager.OnConnectionRecreated -= RestartListening;
             StopListening();
 
             MessageProcessor.Dispose();

@@ -122,6 +122,24 @@ namespace OrdersContracts.Tests
             Assert.Equal(expected, request.FrontRevision);
         }
 
+        [Fact]
+        public void ReserveTableFullUpdateAndReserveUpdateKeepWhatTheyAreBuiltWith()
+        {
+            var (sectionId, organizationId) = (Guid.NewGuid(), Guid.NewGuid());
+            var table = new Incoming.Reserve.Table(Guid.NewGuid(), sectionId).ToJson().FromJson<Incoming.Reserve.Table>();
+            Assert.Equal(sectionId, table.RestaurantSectionId);
+
+            var order = new CreateOrderRequest(Guid.NewGuid(), Guid.NewGuid(), null, new In.OrderItem[0], null, null, "+7", Guid.NewGuid(),
+                null, null, null, null, null, null, new In.AnonymousCustomer("Bob"), null, false);
+            var update = new Incoming.UpdateOrder.FullOrderUpdateRequest(Guid.NewGuid(), organizationId, order, null, null, null, null, false, null);
+            Assert.Equal(organizationId, update.ToJson().FromJson<Incoming.UpdateOrder.FullOrderUpdateRequest>().OrganizationId);
+
+            var reserve = new UpdateReserveRequest(Guid.NewGuid(), Guid.NewGuid(), null, new Out.RegularCustomer(Guid.NewGuid(), "Ann", null, null, Gender.NotSpecified, false, null, null),
+                2, null, 60, false, Outcoming.Reserve.ReserveStatus.New, null, new Outcoming.Reserve.Table[0], DateTime.UtcNow, null, 1, 7,
+                new TerminalGroup(Guid.NewGuid(), "Group"), null, null);
+            Assert.Equal(7, (int)Newtonsoft.Json.Linq.JObject.Parse(reserve.ToJson())["frontRevision"]);
+        }
+
         public static TheoryData<TransportException, string, string> Exceptions()
         {
             var id = Guid.NewGuid();

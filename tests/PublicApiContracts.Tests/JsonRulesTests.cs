@@ -11,6 +11,7 @@ using galveRio.PublicApi.Contracts.Deliveries.Request;
 using galveRio.PublicApi.Contracts.Errors;
 using galveRio.PublicApi.Contracts.Integration;
 using galveRio.PublicApi.Contracts.Internal.Notifications;
+using galveRio.PublicApi.Contracts.Internal.Uoc;
 using galveRio.Utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -124,6 +125,14 @@ namespace PublicApiContracts.Tests
             var request = new SendEmailRequest("a@b.c", new[] { "d@e.f" }, "s", MessageTextFormat.Html, "<b>hi</b>");
 
             Assert.Equal(MessageTextFormat.Html, request.ToJson().FromJson<SendEmailRequest>().MessageTextFormat);
+        }
+
+        [Fact]
+        public void AuthenticateRmsUserResponse_KeepsTheMiddleNameOnTheWire()
+        {
+            var response = new AuthenticateRmsUserResponse(Guid.NewGuid(), "7", "Ann Lee", "Ann", "Lee", "Maria", null, null, null, false, true, false, null, null, null);
+
+            Assert.Equal("Maria", response.ToJson().FromJson<AuthenticateRmsUserResponse>().MiddleName);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using galveRio.Logging.Events;
 using galveRio.RabbitMqClient;
@@ -58,6 +59,10 @@ namespace RabbitMqClient.Tests
 
         private MessageListener Listener(IRmqConnectionManager manager, string queue, Processor processor, int maxBytes = 1000) =>
             new MessageListener(log, manager, queue, processor, new TestEventLoggers(log), metrics, maxBytes);
+
+        private static bool Subscribed(RmqConnectionManager manager, MessageListener listener) =>
+            ((Action)typeof(RmqConnectionManager).GetField(nameof(manager.OnConnectionRecreated), BindingFlags.NonPublic | BindingFlags.Instance).GetValue(manager))
+            ?.GetInvocationList().Any(handler => handler.Target == listener) == true;
 
         private void Send(string queue, string body = "{}", string route = "orders/create", string correlationId = null, IDictionary<string, object> headers = null) =>
             Broker.Publish(channel, queue, Broker.Props(channel, correlationId ?? Guid.NewGuid().ToString(), route, headers), body);
@@ -136,6 +141,7 @@ namespace RabbitMqClient.Tests
                 Assert.True(Broker.Until(() => Broker.Consumers(admin, queueA) == 1 && Broker.Consumers(admin, queueB) == 1));
 
                 listenerA.Dispose();
+                Assert.False(Subscribed(manager, listenerA));
                 manager.RecreateConnection();
                 Assert.True(Broker.Until(() => Broker.Consumers(admin, queueB) == 1));
                 Assert.Equal(0u, Broker.Consumers(admin, queueA));
@@ -185,6 +191,7 @@ namespace RabbitMqClient.Tests
                 Assert.True(Broker.Until(() => metrics.Histograms.Count(h => h.Labels == "route=,success=1,queue=transport.reply") == 4));
 
                 listener.Dispose();
+                Assert.False(Subscribed(manager, listener));
                 Assert.True(callerChannel.IsOpen);
                 Assert.Equal(0u, Broker.Consumers(admin, queue));
             }

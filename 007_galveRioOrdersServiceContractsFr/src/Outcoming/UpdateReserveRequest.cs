@@ -28,6 +28,7 @@ namespace galveRio.OrdersService.Contracts.Front.Outcoming
             DateTime estimatedStartTime,
             DateTime? guestsComingTime,
             long timestamp,
+            int frontRevision,
             TerminalGroup terminalGroup,
             string phone,
             string eventType)
@@ -49,6 +50,7 @@ namespace galveRio.OrdersService.Contracts.Front.Outcoming
             EstimatedStartTime = estimatedStartTime;
             GuestsComingTime = guestsComingTime;
             Timestamp = timestamp;
+            FrontRevision = frontRevision;
             TerminalGroup = terminalGroup ?? throw new ArgumentNullException(nameof(terminalGroup));
             Phone = phone;
             EventType = eventType;
@@ -103,9 +105,6 @@ namespace galveRio.OrdersService.Contracts.Front.Outcoming
         [DataMember(IsRequired = true)]
         public long Timestamp { get; }
 
-        /// <summary>
-        /// No constructor parameter sets this, so it is always 0 when sent.
-        /// </summary>
         [DataMember(IsRequired = true)]
         public int FrontRevision { get; }
 

@@ -10,7 +10,7 @@ namespace galveRio.PublicApi.Contracts.Internal.Uoc
 		/// Only the code and the name are checked for null; every other string or array may be null
 		/// despite IsRequired.
 		/// </summary>
-		public AuthenticateRmsUserResponse(Guid id, string code, string name, string firstName, string lastName, string mainRoleCode, string[] roleCodes, string cardNumber, bool supplier, bool employee, bool client, string preferredDepartmentCode, string[] departmentCodes, string[] responsibilityDepartmentCodes)
+		public AuthenticateRmsUserResponse(Guid id, string code, string name, string firstName, string lastName, string middleName, string mainRoleCode, string[] roleCodes, string cardNumber, bool supplier, bool employee, bool client, string preferredDepartmentCode, string[] departmentCodes, string[] responsibilityDepartmentCodes)
 		{
 			Id = id;
 			Code = code ?? throw new ArgumentNullException(nameof(code));
@@ -19,6 +19,7 @@ namespace galveRio.PublicApi.Contracts.Internal.Uoc
 			Name = name ?? throw new ArgumentNullException(nameof(name));
 			FirstName = firstName;
 			LastName = lastName;
+			MiddleName = middleName;
 			MainRoleCode = mainRoleCode;
 			RoleCodes = roleCodes;
 			// The three role flags are independent, so a user may be supplier, employee and client

@@ -7,12 +7,10 @@ namespace galveRio.OrdersService.Contracts.Front.Incoming.Reserve
     [DataContract]
     public class Table
     {
-        /// <summary>
-        /// The section identifier is not taken here.
-        /// </summary>
-        public Table(Guid id)
+        public Table(Guid id, Guid restaurantSectionId)
         {
             Id = id;
+            RestaurantSectionId = restaurantSectionId;
         }
 
         /// <summary>

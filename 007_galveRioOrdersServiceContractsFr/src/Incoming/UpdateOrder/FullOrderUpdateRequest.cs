@@ -12,9 +12,10 @@ namespace galveRio.OrdersService.Contracts.Front.Incoming.UpdateOrder
     [DataContract]
     public class FullOrderUpdateRequest
     {
-        public FullOrderUpdateRequest(Guid updateId, CreateOrderRequest order, ChangeSet add, ChangeSet delete, Guid? removalTypeId, string removalComment, bool setCommentToNull, int? guestsCount)
+        public FullOrderUpdateRequest(Guid updateId, Guid organizationId, CreateOrderRequest order, ChangeSet add, ChangeSet delete, Guid? removalTypeId, string removalComment, bool setCommentToNull, int? guestsCount)
         {
             UpdateId = updateId;
+            OrganizationId = organizationId;
             // Only the order is null-checked here; add, delete, comment and guest count may be
             // null.
             Order = order ?? throw new ArgumentNullException(nameof(order));
@@ -29,10 +30,6 @@ namespace galveRio.OrdersService.Contracts.Front.Incoming.UpdateOrder
         [DataMember(IsRequired = true)]
         public Guid UpdateId { get; }
 
-        /// <summary>
-        /// No constructor parameter sets this, so it stays Guid.Empty unless the serializer fills
-        /// it.
-        /// </summary>
         [DataMember(IsRequired = true)]
         public Guid OrganizationId { get; }
 
